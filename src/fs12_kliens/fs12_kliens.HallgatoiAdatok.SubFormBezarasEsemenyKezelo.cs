@@ -1,0 +1,6 @@
+using System.Data;
+
+namespace fs12_kliens.HallgatoiAdatok
+{
+	public delegate void SubFormBezarasEsemenyKezelo(object sender, System.Data.DataTable dt);
+}
