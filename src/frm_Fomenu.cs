@@ -22,6 +22,12 @@ namespace fs12_kliens
 		private System.Windows.Forms.MenuItem mnuModositas;
 		private System.Windows.Forms.MenuItem mnuTablaEllenorzes;
 		private System.Windows.Forms.MenuItem mnuHibaLista;
+		private System.Windows.Forms.MenuItem mnuOsszesites;
+		private System.Windows.Forms.MenuItem mnuHallgatoi;
+		private System.Windows.Forms.MenuItem mnuHallgatoiImport;
+		private System.Windows.Forms.MenuItem mnuHallgatoiSzakOssz;
+		private System.Windows.Forms.MenuItem mnuHallgatoiVegzOssz;
+		private System.Windows.Forms.MenuItem mnuHallgatoiVegzettsegek;
 		private System.Windows.Forms.MenuItem mnuSugo;
 		private System.Windows.Forms.MenuItem mnuNevjegy;
 		private System.Windows.Forms.TreeView tvw_Lajstrom;
@@ -32,6 +38,7 @@ namespace fs12_kliens
 
 		private int int_id;
 		private Form nyitottUrlap;
+		private Ellenorzes.frm_HibaLista hibaLista;
 
 		public frm_Fomenu()
 		{
@@ -53,6 +60,12 @@ namespace fs12_kliens
 			this.mnuModositas = new System.Windows.Forms.MenuItem();
 			this.mnuTablaEllenorzes = new System.Windows.Forms.MenuItem();
 			this.mnuHibaLista = new System.Windows.Forms.MenuItem();
+			this.mnuOsszesites = new System.Windows.Forms.MenuItem();
+			this.mnuHallgatoi = new System.Windows.Forms.MenuItem();
+			this.mnuHallgatoiImport = new System.Windows.Forms.MenuItem();
+			this.mnuHallgatoiSzakOssz = new System.Windows.Forms.MenuItem();
+			this.mnuHallgatoiVegzOssz = new System.Windows.Forms.MenuItem();
+			this.mnuHallgatoiVegzettsegek = new System.Windows.Forms.MenuItem();
 			this.mnuSugo = new System.Windows.Forms.MenuItem();
 			this.mnuNevjegy = new System.Windows.Forms.MenuItem();
 			this.tvw_Lajstrom = new System.Windows.Forms.TreeView();
@@ -64,7 +77,7 @@ namespace fs12_kliens
 			// 
 			// mnuFo
 			// 
-			this.mnuFo.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { this.mnuFajl, this.mnuAdatok, this.mnuSugo });
+			this.mnuFo.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { this.mnuFajl, this.mnuAdatok, this.mnuHallgatoi, this.mnuSugo });
 			this.mnuFajl.Text = "&Fájl";
 			this.mnuFajl.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 				this.mnuBazisExport, this.mnuBazisImport, this.mnuTrnExport, this.mnuTrnImport, this.mnuKilepes });
@@ -80,7 +93,7 @@ namespace fs12_kliens
 			this.mnuKilepes.Click += new System.EventHandler(this.mnuKilepes_Click);
 			this.mnuAdatok.Text = "&Adatok";
 			this.mnuAdatok.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-				this.mnuUjSor, this.mnuModositas, this.mnuTablaEllenorzes, this.mnuHibaLista });
+				this.mnuUjSor, this.mnuModositas, this.mnuTablaEllenorzes, this.mnuHibaLista, this.mnuOsszesites });
 			this.mnuUjSor.Text = "Ú&j sor";
 			this.mnuUjSor.Click += new System.EventHandler(this.mnuUjSor_Click);
 			this.mnuModositas.Text = "&Módosítás";
@@ -89,6 +102,19 @@ namespace fs12_kliens
 			this.mnuTablaEllenorzes.Click += new System.EventHandler(this.mnuTablaEllenorzes_Click);
 			this.mnuHibaLista.Text = "&Hibalista";
 			this.mnuHibaLista.Click += new System.EventHandler(this.mnuHibaLista_Click);
+			this.mnuHallgatoi.Text = "&Hallgatói adatok";
+			this.mnuHallgatoi.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+				this.mnuHallgatoiImport, this.mnuHallgatoiSzakOssz, this.mnuHallgatoiVegzOssz, this.mnuHallgatoiVegzettsegek });
+			this.mnuHallgatoiImport.Text = "Hallgatói adatok &importja";
+			this.mnuHallgatoiImport.Click += new System.EventHandler(this.mnuHallgatoiImport_Click);
+			this.mnuHallgatoiSzakOssz.Text = "&Szakok összesítése (a04t01, a04t02, a04t03, a04t10, a04t40, a04t41)";
+			this.mnuHallgatoiSzakOssz.Click += new System.EventHandler(this.mnuHallgatoiSzakOssz_Click);
+			this.mnuHallgatoiVegzOssz.Text = "&Végzettségek összesítése (a04t13)";
+			this.mnuHallgatoiVegzOssz.Click += new System.EventHandler(this.mnuHallgatoiVegzOssz_Click);
+			this.mnuHallgatoiVegzettsegek.Text = "Hallgatói &végzettségek";
+			this.mnuHallgatoiVegzettsegek.Click += new System.EventHandler(this.mnuHallgatoiVegzettsegek_Click);
+			this.mnuOsszesites.Text = "Össze&sítés";
+			this.mnuOsszesites.Click += new System.EventHandler(this.mnuOsszesites_Click);
 			this.mnuSugo.Text = "&Súgó";
 			this.mnuSugo.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { this.mnuNevjegy });
 			this.mnuNevjegy.Text = "&Névjegy";
@@ -289,14 +315,50 @@ namespace fs12_kliens
 		{
 			if (nyitottUrlap == null) { Uzen.Figyelmeztet("Nincs nyitott segédűrlap."); return; }
 			nyitottUrlap.GetType().GetMethod("TablaEllenorzes").Invoke(nyitottUrlap, null);
+			LajstromFrissites(true);
 		}
 
+		/// <summary>A hibalista ablak bezárása (új vizsgálat előtt).</summary>
 		public void HibaListaBezaras()
 		{
+			if (hibaLista != null) hibaLista.Close();
 		}
 
+		/// <summary>Az utolsó vizsgálat hibáinak listája.</summary>
 		public void mnuHibaLista_Click(object sender, EventArgs e)
 		{
+			if (hibaLista != null) { hibaLista.Activate(); return; }
+			hibaLista = new Ellenorzes.frm_HibaLista();
+			hibaLista.Closed += delegate { hibaLista = null; };
+			hibaLista.Show(this);
+		}
+
+		private void mnuOsszesites_Click(object sender, EventArgs e)
+		{
+			new Ellenorzes.Osszesitesek().OsszesitesBazisban(int_id, -1, "");
+			LajstromFrissites(true);
+		}
+
+		private void mnuHallgatoiImport_Click(object sender, EventArgs e)
+		{
+			new HallgatoiAdatok.Hallgatoi(int_id).Importalas();
+		}
+
+		private void mnuHallgatoiSzakOssz_Click(object sender, EventArgs e)
+		{
+			new HallgatoiAdatok.HallgatoiOssz().HallgOsszesites(int_id, -1, string.Empty, true);
+			LajstromFrissites(true);
+		}
+
+		private void mnuHallgatoiVegzOssz_Click(object sender, EventArgs e)
+		{
+			new HallgatoiAdatok.HallgatoiOssz().HallgOsszesites(int_id, -1, string.Empty, false);
+			LajstromFrissites(true);
+		}
+
+		private void mnuHallgatoiVegzettsegek_Click(object sender, EventArgs e)
+		{
+			new HallgatoiAdatok.frm_HallgatoiVegzettsegek(int_id).ShowDialog(this);
 		}
 
 		private void mnuKilepes_Click(object sender, EventArgs e)

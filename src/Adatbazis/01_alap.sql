@@ -60,7 +60,7 @@ CREATE VIEW LajstromUnion AS
  UNION ALL SELECT int_id, l_id, kapcs1, 'sta2kar', a02g01c01, Ellenorizve, Hiba FROM sta2kar
  UNION ALL SELECT int_id, l_id, kapcs1, 'sta3kep', a03g02c01, Ellenorizve, Hiba FROM sta3kep
  UNION ALL SELECT int_id, l_id, kapcs1, 'sta4tag', a04g01c01, Ellenorizve, Hiba FROM sta4tag
- UNION ALL SELECT int_id, l_id, kapcs1, 'sta4tagokl', l_id, Ellenorizve, Hiba FROM sta4tagokl;
+ UNION ALL SELECT int_id, l_id, kapcs1, 'sta4tagokl', (SELECT t.a04g02c01 FROM sta4tag t WHERE t.l_id = o.kapcs1), Ellenorizve, Hiba FROM sta4tagokl o;
 CREATE VIEW ne_LajstromMaxLapID AS SELECT IFNULL(MAX(l_id), 0) AS MaxLapID FROM LajstromUnion;
 
 -- Települések
@@ -175,4 +175,4 @@ INSERT INTO sta1kar (int_id, l_id, kapcs1) VALUES (10510000, 1, 0);
 INSERT INTO sta2kar (int_id, l_id, kapcs1, a02g01c01) VALUES (10510000, 2, 1, 10510001);
 INSERT INTO sta3kep (int_id, l_id, kapcs1, a03g01c01, a03g02c01) VALUES (10510000, 3, 2, 10510001, 10510002);
 INSERT INTO sta4tag (int_id, l_id, kapcs1, a04g01c01, a04g01c02, a04g02c01) VALUES (10510000, 4, 3, 1, 10510002, 1);
-INSERT INTO sta4tagokl (int_id, l_id, kapcs1) VALUES (10510000, 5, 3);
+INSERT INTO sta4tagokl (int_id, l_id, kapcs1) VALUES (10510000, 5, 4);

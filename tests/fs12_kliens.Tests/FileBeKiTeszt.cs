@@ -38,16 +38,16 @@ namespace fs12_kliens.Tests
 		{
 			DB db = new DB();
 			db.FuttatStrSql("UPDATE a04t03 SET o03=4 WHERE l_id=4 AND s_id=2");
+			db.FuttatStrSql("INSERT INTO sta2kar (int_id, l_id, kapcs1, a02g01c01) VALUES (" + int_id + ", 9, 1, 10510003)");
 			string fajl = null;
 			Teszt.Futtat(delegate { fajl = FileBeKi.TrnExport(int_id, 4); });
 			Assert.True(File.Exists(fajl));
 			List<string> uzenetek = Teszt.Futtat(delegate { Assert.True(new FileBeKi().TrnImport(Path.GetDirectoryName(fajl), fajl)); });
 			Assert.Contains(uzenetek, u => u.Contains("Biztosan fogadja az adatcsomagot?"));
-			Assert.Equal(0, db.SkalarErtekStrSQL("SELECT count(*) FROM sta4tag WHERE l_id=4"));
-			DataRow lap = db.ListaStrSql("SELECT l_id, kapcs1 FROM sta4tag").Rows[0];
-			Assert.Equal(6, lap["l_id"]);
-			Assert.Equal(3, lap["kapcs1"]);
-			Assert.Equal(4, db.SkalarErtekStrSQL("SELECT o03 FROM a04t03 WHERE l_id=6 AND s_id=2"));
+			DataTable lapok = db.ListaStrSql("SELECT l_id, kapcs1 FROM LajstromUnion WHERE l_id>3 ORDER BY l_id");
+			Assert.Equal(new object[] { 9, 10, 11 }, new object[] { lapok.Rows[0]["l_id"], lapok.Rows[1]["l_id"], lapok.Rows[2]["l_id"] });
+			Assert.Equal(new object[] { 3, 10 }, new object[] { lapok.Rows[1]["kapcs1"], lapok.Rows[2]["kapcs1"] });
+			Assert.Equal(4, db.SkalarErtekStrSQL("SELECT o03 FROM a04t03 WHERE l_id=10 AND s_id=2"));
 		}
 
 		[Fact]

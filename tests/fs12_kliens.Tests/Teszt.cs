@@ -79,6 +79,53 @@ namespace fs12_kliens.Tests
 			return uzenetek;
 		}
 
+		/// <summary>A főmenü menüpontja a szövege alapján (&amp; nélkül).</summary>
+		public static MenuItem Menupont(Menu menu, string szoveg)
+		{
+			foreach (MenuItem m in menu.MenuItems)
+			{
+				if (m.Text.Replace("&", "") == szoveg) return m;
+				MenuItem talalt = Menupont(m, szoveg);
+				if (talalt != null) return talalt;
+			}
+			return null;
+		}
+
+		/// <summary>A főablak menüpontjának megnyomása, ahogy a felhasználó teszi.</summary>
+		public static void Menubol(string szoveg)
+		{
+			frm_Fomenu fomenu = new frm_Fomenu();
+			fomenu.Show();
+			Menupont(fomenu.Menu, szoveg).PerformClick();
+			fomenu.Close();
+		}
+
+		/// <summary>
+		/// A főablakban kiválasztja az adatlapot és a táblát, és megnyitja a segédűrlapot: s_id 0 az Új sor, különben
+		/// a sor Módosítás menüpontja. Visszaadja a megnyitott űrlapot.
+		/// </summary>
+		public static Form Urlap(frm_Fomenu fomenu, int l_id, string tabla, int s_id)
+		{
+			TreeView tvw = (TreeView)fomenu.Controls.Find("tvw_Lajstrom", true)[0];
+			List<TreeNode> csomopontok = new List<TreeNode>();
+			foreach (TreeNode tn in tvw.Nodes) { csomopontok.Add(tn); Gyerekek(tn, csomopontok); }
+			tvw.SelectedNode = csomopontok.Find(tn => (int)tn.Tag == l_id);
+			((ListBox)fomenu.Controls.Find("lbx_Tablak", true)[0]).SelectedItem = tabla;
+			if (s_id != 0)
+			{
+				DataGridView dgv = (DataGridView)fomenu.Controls.Find("dgv_Sorok", true)[0];
+				foreach (DataGridViewRow rw in dgv.Rows)
+					if (Altalanos.Konv_int(rw.Cells["s_id"].Value) == s_id) dgv.CurrentCell = rw.Cells[0];
+			}
+			Menupont(fomenu.Menu, s_id == 0 ? "Új sor" : "Módosítás").PerformClick();
+			return fomenu.OwnedForms[fomenu.OwnedForms.Length - 1];
+		}
+
+		private static void Gyerekek(TreeNode szulo, List<TreeNode> lista)
+		{
+			foreach (TreeNode tn in szulo.Nodes) { lista.Add(tn); Gyerekek(tn, lista); }
+		}
+
 		private static IEnumerable<Form> Cast(this FormCollection fc)
 		{
 			foreach (Form f in fc) yield return f;

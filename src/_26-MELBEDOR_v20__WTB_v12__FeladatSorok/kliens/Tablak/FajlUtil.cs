@@ -47,6 +47,7 @@ namespace fs12_kliens.Tablak
         public static FajlAdatok FajlValaszto_OPEN(string kiterjesztes, bool sema)
         {
             OpenFileDialog dlg = new OpenFileDialog();
+            dlg.InitialDirectory = Altalanos.PrgHely;
             dlg.Filter = kiterjesztes + " fájlok (*." + kiterjesztes + ")|*." + kiterjesztes + "|Minden fájl (*.*)|*.*";
             if (dlg.ShowDialog() != DialogResult.OK)
                 return new FajlAdatok(string.Empty, string.Empty, string.Empty, 0);

@@ -214,7 +214,7 @@ namespace fs12_kliens.HallgatoiAdatok
 
                     th.Start();
                     progressBar.ShowDialog();
-                    if (th.IsAlive)
+                    if (!th.Join(500))
                     {
                         th.Abort();
                         hiba = true;

@@ -554,7 +554,7 @@ namespace fs12_kliens
         private void osszesit()
         {
             Ellenorzes.Osszesitesek Of = new Ellenorzes.Osszesitesek();
-            if(Of.OsszesitesekFixGumisorok(int_id, l_id, Nev)) {};
+            Of.OsszesitesekFixGumisorok(int_id, l_id, Nev);
         
         }
 

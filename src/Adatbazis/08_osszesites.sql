@@ -1,0 +1,163 @@
+-- 08_osszesites.sql: az Összesítés (Osszesitesek.OsszesitesBazisban) fix soros összesítő táblái és forrásaik
+-- Egy összesítő tábla a lap minden fix sorát előre tartalmazza (s_id 1..FixSor); a program csak módosítja őket.
+-- A fix sorok számai a program sorindexei + 1 (pl. az a01t24 "6. sora" az s_id 7).
+
+-- Intézmény (sta1kar, l_id 1)
+-- a01t24: képzési szintenként a tagozatok a04t01/a04t02/a04t08 összegei, s_id 1-6 a 7-33. sorok összegei, o09 összesen
+CREATE TABLE a01t24 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, o03 INT DEFAULT 0, o04 INT DEFAULT 0, o05 INT DEFAULT 0, o06 INT DEFAULT 0, o07 INT DEFAULT 0, o08 INT DEFAULT 0, o09 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+-- a01t25: o01: a03t15.o16, o02: a03t39.o06 összege (s_id 1 <- 6, 2 <- 1, 3 <- 2, 4 <- 4)
+CREATE TABLE a01t25 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+-- a01t34: az a03t38 o01-o06 összege
+CREATE TABLE a01t34 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, o03 INT DEFAULT 0, o04 INT DEFAULT 0, o05 INT DEFAULT 0, o06 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+-- a01t54: finanszírozás szerint 5 blokk x 7 sor: o01-o07 szintek, o08 PhD, o09 összesen
+CREATE TABLE a01t54 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, o03 INT DEFAULT 0, o04 INT DEFAULT 0, o05 INT DEFAULT 0, o06 INT DEFAULT 0, o07 INT DEFAULT 0, o08 INT DEFAULT 0, o09 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+
+-- Kar (sta2kar, l_id 2)
+-- a02t22: mint az a01t24
+CREATE TABLE a02t22 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, o03 INT DEFAULT 0, o04 INT DEFAULT 0, o05 INT DEFAULT 0, o06 INT DEFAULT 0, o07 INT DEFAULT 0, o08 INT DEFAULT 0, o09 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+-- a02t23: mint az a01t25
+CREATE TABLE a02t23 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+-- a02t36: mint az a01t34
+CREATE TABLE a02t36 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, o03 INT DEFAULT 0, o04 INT DEFAULT 0, o05 INT DEFAULT 0, o06 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+-- a02t55: mint az a01t54
+CREATE TABLE a02t55 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, o03 INT DEFAULT 0, o04 INT DEFAULT 0, o05 INT DEFAULT 0, o06 INT DEFAULT 0, o07 INT DEFAULT 0, o08 INT DEFAULT 0, o09 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+
+-- Képzési hely (sta3kep, l_id 3)
+-- a03t15: forrás: o16, o17 (s_id 1, 2, 4, 6)
+CREATE TABLE a03t15 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, o03 INT DEFAULT 0, o04 INT DEFAULT 0, o05 INT DEFAULT 0, o06 INT DEFAULT 0, o07 INT DEFAULT 0, o08 INT DEFAULT 0, o09 INT DEFAULT 0, o10 INT DEFAULT 0, o11 INT DEFAULT 0, o12 INT DEFAULT 0, o13 INT DEFAULT 0, o14 INT DEFAULT 0, o15 INT DEFAULT 0, o16 INT DEFAULT 0, o17 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+-- a03t38: forrás: o01-o06
+CREATE TABLE a03t38 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, o03 INT DEFAULT 0, o04 INT DEFAULT 0, o05 INT DEFAULT 0, o06 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+-- a03t39: forrás: o06 (s_id 1, 2, 4, 6)
+CREATE TABLE a03t39 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, o03 INT DEFAULT 0, o04 INT DEFAULT 0, o05 INT DEFAULT 0, o06 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+-- a03t18: s_id 12: az a03t15 s_id 1 o16, o17 és s_id 2 o16
+CREATE TABLE a03t18 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, o03 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+-- a03t26: mint az a01t24
+CREATE TABLE a03t26 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, o03 INT DEFAULT 0, o04 INT DEFAULT 0, o05 INT DEFAULT 0, o06 INT DEFAULT 0, o07 INT DEFAULT 0, o08 INT DEFAULT 0, o09 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+-- a03t27: mint az a01t25, a lap saját a03t15/a03t39 soraiból
+CREATE TABLE a03t27 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+-- a03t56: mint az a01t54
+CREATE TABLE a03t56 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, o03 INT DEFAULT 0, o04 INT DEFAULT 0, o05 INT DEFAULT 0, o06 INT DEFAULT 0, o07 INT DEFAULT 0, o08 INT DEFAULT 0, o09 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+
+-- Tagozat (sta4tag, l_id 4); az a04t01_ö (1), a04t02_ö (2), a04t03 (3) a 06/07 fájlban
+-- a04t04: s_id 18: szintenként a04t01 o15/o19/o16, o27-o29 a04t02 o07/o11/o08
+CREATE TABLE a04t04 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, o03 INT DEFAULT 0, o04 INT DEFAULT 0, o05 INT DEFAULT 0, o06 INT DEFAULT 0, o07 INT DEFAULT 0, o08 INT DEFAULT 0, o09 INT DEFAULT 0, o10 INT DEFAULT 0, o11 INT DEFAULT 0, o12 INT DEFAULT 0, o13 INT DEFAULT 0, o14 INT DEFAULT 0, o15 INT DEFAULT 0, o16 INT DEFAULT 0, o17 INT DEFAULT 0, o18 INT DEFAULT 0, o19 INT DEFAULT 0, o20 INT DEFAULT 0, o21 INT DEFAULT 0, o22 INT DEFAULT 0, o23 INT DEFAULT 0, o24 INT DEFAULT 0, o25 INT DEFAULT 0, o26 INT DEFAULT 0, o27 INT DEFAULT 0, o28 INT DEFAULT 0, o29 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+-- a04t05: s_id 16: a b, a, m, o szint új belépői (a04t01.o16), o05 PhD (a04t02.o08)
+CREATE TABLE a04t05 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, o03 INT DEFAULT 0, o04 INT DEFAULT 0, o05 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+-- a04t06: s_id 24: szintenként a04t01 o15/o16, o08-o09 a04t02 o07/o08
+CREATE TABLE a04t06 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, o03 INT DEFAULT 0, o04 INT DEFAULT 0, o05 INT DEFAULT 0, o06 INT DEFAULT 0, o07 INT DEFAULT 0, o08 INT DEFAULT 0, o09 INT DEFAULT 0, o10 INT DEFAULT 0, o11 INT DEFAULT 0, o12 INT DEFAULT 0, o13 INT DEFAULT 0, o14 INT DEFAULT 0, o15 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+-- a04t08: s_id 1, 8, 9: szintenként a04t01 o15/o23/o24, o08 a04t02; o09 összesen (def_CalcMezok)
+CREATE TABLE a04t08 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, o03 INT DEFAULT 0, o04 INT DEFAULT 0, o05 INT DEFAULT 0, o06 INT DEFAULT 0, o07 INT DEFAULT 0, o08 INT DEFAULT 0, o09 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+-- a04t08_e: az a04t08 párja (a04t01.o01=0)
+CREATE TABLE a04t08_e (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, o03 INT DEFAULT 0, o04 INT DEFAULT 0, o05 INT DEFAULT 0, o06 INT DEFAULT 0, o07 INT DEFAULT 0, o08 INT DEFAULT 0, o09 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+-- a04t08_u: az a04t08 párja (a04t01.o01=1)
+CREATE TABLE a04t08_u (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, o03 INT DEFAULT 0, o04 INT DEFAULT 0, o05 INT DEFAULT 0, o06 INT DEFAULT 0, o07 INT DEFAULT 0, o08 INT DEFAULT 0, o09 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+-- a04t12: s_id 1-2: szintenként a04t01 o15 és o22+o34+o35+o36, o09 a04t02/a04t02_ö; s_id 5: az a04t03 s_id 1 sora - s_id 3; o01 összesen (def_CalcMezok)
+CREATE TABLE a04t12 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, o03 INT DEFAULT 0, o04 INT DEFAULT 0, o05 INT DEFAULT 0, o06 INT DEFAULT 0, o07 INT DEFAULT 0, o08 INT DEFAULT 0, o09 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+
+-- Oklevelek (sta4tagokl, l_id 5)
+-- a04t13_ö: s_id 1 összesen, 2-9 a KepzesSzintek 1, 2, 3, 4, 5, 7, 8, 9 szintjei: az a04t13 o07-o15 összege
+CREATE TABLE a04t13_ö (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, o03 INT DEFAULT 0, o04 INT DEFAULT 0, o05 INT DEFAULT 0, o06 INT DEFAULT 0, o07 INT DEFAULT 0, o08 INT DEFAULT 0, o09 INT DEFAULT 0, o10 INT DEFAULT 0, o11 INT DEFAULT 0, o12 INT DEFAULT 0, o13 INT DEFAULT 0, o14 INT DEFAULT 0, o15 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+-- a04t14: s_id 18: a04t13_ö s_id 2 o08 -> o01, o09 -> o04
+CREATE TABLE a04t14 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, o03 INT DEFAULT 0, o04 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+-- a04t28: s_id 18: a04t13_ö s_id 3 o08 -> o01, o09 -> o05
+CREATE TABLE a04t28 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, o03 INT DEFAULT 0, o04 INT DEFAULT 0, o05 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+-- a04t29: s_id 18: a04t13_ö s_id 4 o08 -> o01, o09 -> o05
+CREATE TABLE a04t29 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, o03 INT DEFAULT 0, o04 INT DEFAULT 0, o05 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+-- a04t30: s_id 18: a04t13_ö s_id 5 o08 -> o01, o09 -> o02
+CREATE TABLE a04t30 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+-- a04t31: s_id 18: a04t13_ö s_id 6 o08 -> o01, o09 -> o03
+CREATE TABLE a04t31 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, o03 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+-- a04t32: s_id 18: a04t13_ö s_id 7 o08 -> o01, o09 -> o02
+CREATE TABLE a04t32 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+-- a04t33: s_id 18: a04t13_ö s_id 8 o08 -> o01, o09 -> o04
+CREATE TABLE a04t33 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, o03 INT DEFAULT 0, o04 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+-- a04t35: s_id 18: a04t13_ö s_id 9 o08 -> o01, o09 -> o04
+CREATE TABLE a04t35 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, o03 INT DEFAULT 0, o04 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+-- a04t37: s_id 1-16: az a04t14, a04t28, a04t29, a04t32, a04t33, a04t35, a04t30, a04t31 oszloppárjai
+CREATE TABLE a04t37 (int_id INT NOT NULL, l_id INT NOT NULL, s_id INT NOT NULL, o01 INT DEFAULT 0, o02 INT DEFAULT 0, o03 INT DEFAULT 0, o04 INT DEFAULT 0, o05 INT DEFAULT 0, o06 INT DEFAULT 0, o07 INT DEFAULT 0, o08 INT DEFAULT 0, o09 INT DEFAULT 0, o10 INT DEFAULT 0, o11 INT DEFAULT 0, o12 INT DEFAULT 0, o13 INT DEFAULT 0, o14 INT DEFAULT 0, o15 INT DEFAULT 0, o16 INT DEFAULT 0, PRIMARY KEY (int_id, l_id, s_id));
+
+-- A mintaintézmény adatlapjainak fix sorai
+INSERT INTO a01t24 (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 33) SELECT 10510000, 1, s FROM n;
+INSERT INTO a01t25 (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 4) SELECT 10510000, 1, s FROM n;
+INSERT INTO a01t34 (int_id, l_id, s_id) VALUES (10510000, 1, 1);
+INSERT INTO a01t54 (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 35) SELECT 10510000, 1, s FROM n;
+INSERT INTO a02t22 (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 33) SELECT 10510000, 2, s FROM n;
+INSERT INTO a02t23 (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 4) SELECT 10510000, 2, s FROM n;
+INSERT INTO a02t36 (int_id, l_id, s_id) VALUES (10510000, 2, 1);
+INSERT INTO a02t55 (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 35) SELECT 10510000, 2, s FROM n;
+INSERT INTO a03t15 (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 6) SELECT 10510000, 3, s FROM n;
+INSERT INTO a03t38 (int_id, l_id, s_id) VALUES (10510000, 3, 1);
+INSERT INTO a03t39 (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 6) SELECT 10510000, 3, s FROM n;
+INSERT INTO a03t18 (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 12) SELECT 10510000, 3, s FROM n;
+INSERT INTO a03t26 (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 33) SELECT 10510000, 3, s FROM n;
+INSERT INTO a03t27 (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 4) SELECT 10510000, 3, s FROM n;
+INSERT INTO a03t56 (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 35) SELECT 10510000, 3, s FROM n;
+INSERT INTO a04t04 (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 18) SELECT 10510000, 4, s FROM n;
+INSERT INTO a04t05 (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 16) SELECT 10510000, 4, s FROM n;
+INSERT INTO a04t06 (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 24) SELECT 10510000, 4, s FROM n;
+INSERT INTO a04t08 (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 9) SELECT 10510000, 4, s FROM n;
+INSERT INTO a04t08_e (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 9) SELECT 10510000, 4, s FROM n;
+INSERT INTO a04t08_u (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 9) SELECT 10510000, 4, s FROM n;
+INSERT INTO a04t12 (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 5) SELECT 10510000, 4, s FROM n;
+INSERT INTO a04t13_ö (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 9) SELECT 10510000, 5, s FROM n;
+INSERT INTO a04t14 (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 18) SELECT 10510000, 5, s FROM n;
+INSERT INTO a04t28 (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 18) SELECT 10510000, 5, s FROM n;
+INSERT INTO a04t29 (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 18) SELECT 10510000, 5, s FROM n;
+INSERT INTO a04t30 (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 18) SELECT 10510000, 5, s FROM n;
+INSERT INTO a04t31 (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 18) SELECT 10510000, 5, s FROM n;
+INSERT INTO a04t32 (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 18) SELECT 10510000, 5, s FROM n;
+INSERT INTO a04t33 (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 18) SELECT 10510000, 5, s FROM n;
+INSERT INTO a04t35 (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 18) SELECT 10510000, 5, s FROM n;
+INSERT INTO a04t37 (int_id, l_id, s_id) WITH RECURSIVE n(s) AS (SELECT 1 UNION ALL SELECT s + 1 FROM n WHERE s < 16) SELECT 10510000, 5, s FROM n;
+
+-- Táblák definíciója (TablaSzerkezet 2: az Összesítés számolja, OsszSorrend szerint, a forrásai után)
+INSERT INTO def_Tablak (ID, TablaNev, TablaSzerkezet, LapTipKod, OsszSorrend, Oszlopok, FixSor) VALUES
+ (81, 'a01t24', 2, 1, 1, 9, 33),
+ (82, 'a01t25', 2, 1, 2, 2, 4),
+ (83, 'a01t34', 2, 1, 3, 6, 1),
+ (84, 'a01t54', 2, 1, 4, 9, 35),
+ (85, 'a02t22', 2, 2, 1, 9, 33),
+ (86, 'a02t23', 2, 2, 2, 2, 4),
+ (87, 'a02t36', 2, 2, 3, 6, 1),
+ (88, 'a02t55', 2, 2, 4, 9, 35),
+ (91, 'a03t15', 1, 3, 0, 17, 6),
+ (92, 'a03t38', 1, 3, 0, 6, 1),
+ (93, 'a03t39', 1, 3, 0, 6, 6),
+ (94, 'a03t18', 2, 3, 1, 3, 12),
+ (95, 'a03t26', 2, 3, 2, 9, 33),
+ (96, 'a03t27', 2, 3, 3, 2, 4),
+ (97, 'a03t56', 2, 3, 4, 9, 35),
+ (101, 'a04t04', 2, 4, 4, 29, 18),
+ (102, 'a04t05', 2, 4, 4, 5, 16),
+ (103, 'a04t06', 2, 4, 4, 15, 24),
+ (104, 'a04t08', 2, 4, 4, 9, 9),
+ (105, 'a04t08_e', 2, 4, 4, 9, 9),
+ (106, 'a04t08_u', 2, 4, 4, 9, 9),
+ (107, 'a04t12', 2, 4, 5, 9, 5),
+ (111, 'a04t13_ö', 2, 5, 1, 15, 9),
+ (112, 'a04t14', 2, 5, 2, 4, 18),
+ (113, 'a04t28', 2, 5, 2, 5, 18),
+ (114, 'a04t29', 2, 5, 2, 5, 18),
+ (115, 'a04t30', 2, 5, 2, 2, 18),
+ (116, 'a04t31', 2, 5, 2, 3, 18),
+ (117, 'a04t32', 2, 5, 2, 2, 18),
+ (118, 'a04t33', 2, 5, 2, 4, 18),
+ (119, 'a04t35', 2, 5, 2, 4, 18),
+ (120, 'a04t37', 2, 5, 3, 16, 16);
+
+-- Képlettel számolt mezők: az a04t08 o09 és az a04t12 o01 a sor összesen oszlopa
+INSERT INTO def_CalcMezok (TablaNev, Mezo, Keplet, OszlopCalc, MezoSorrend) VALUES
+ ('a04t08', 's01o09', '+s01o01,+s01o02,+s01o03,+s01o04,+s01o05,+s01o06,+s01o07,+s01o08', 0, 1),
+ ('a04t08', 's02o09', '+s02o01,+s02o02,+s02o03,+s02o04,+s02o05,+s02o06,+s02o07,+s02o08', 0, 2),
+ ('a04t08', 's03o09', '+s03o01,+s03o02,+s03o03,+s03o04,+s03o05,+s03o06,+s03o07,+s03o08', 0, 3),
+ ('a04t08', 's04o09', '+s04o01,+s04o02,+s04o03,+s04o04,+s04o05,+s04o06,+s04o07,+s04o08', 0, 4),
+ ('a04t08', 's05o09', '+s05o01,+s05o02,+s05o03,+s05o04,+s05o05,+s05o06,+s05o07,+s05o08', 0, 5),
+ ('a04t08', 's06o09', '+s06o01,+s06o02,+s06o03,+s06o04,+s06o05,+s06o06,+s06o07,+s06o08', 0, 6),
+ ('a04t08', 's07o09', '+s07o01,+s07o02,+s07o03,+s07o04,+s07o05,+s07o06,+s07o07,+s07o08', 0, 7),
+ ('a04t08', 's08o09', '+s08o01,+s08o02,+s08o03,+s08o04,+s08o05,+s08o06,+s08o07,+s08o08', 0, 8),
+ ('a04t08', 's09o09', '+s09o01,+s09o02,+s09o03,+s09o04,+s09o05,+s09o06,+s09o07,+s09o08', 0, 9),
+ ('a04t12', 's01o01', '+s01o02,+s01o03,+s01o04,+s01o05,+s01o06,+s01o07,+s01o08,+s01o09', 0, 1),
+ ('a04t12', 's02o01', '+s02o02,+s02o03,+s02o04,+s02o05,+s02o06,+s02o07,+s02o08,+s02o09', 0, 2),
+ ('a04t12', 's03o01', '+s03o02,+s03o03,+s03o04,+s03o05,+s03o06,+s03o07,+s03o08,+s03o09', 0, 3),
+ ('a04t12', 's04o01', '+s04o02,+s04o03,+s04o04,+s04o05,+s04o06,+s04o07,+s04o08,+s04o09', 0, 4),
+ ('a04t12', 's05o01', '+s05o02,+s05o03,+s05o04,+s05o05,+s05o06,+s05o07,+s05o08,+s05o09', 0, 5);
