@@ -23,7 +23,9 @@ namespace fs12_kliens.Tests
 		{
 			DB db = new DB();
 			db.FuttatStrSql("UPDATE a04t10 SET o02=7 WHERE l_id=4 AND s_id=1");
-			Teszt.Futtat(delegate { Assert.True(new FileBeKi().BazisExport(int_id, mappa, "ki.xml", "ki.xsd")); });
+			bool kiirva = false;
+			Assert.Empty(Teszt.Futtat(delegate { kiirva = new FileBeKi().BazisExport(int_id, mappa, "ki.xml", "ki.xsd"); }));
+			Assert.True(kiirva);
 			db.FuttatStrSql("DELETE FROM a04t10");
 			db.FuttatStrSql("DELETE FROM sta4tag");
 			List<string> uzenetek = Teszt.Futtat(delegate { new FileBeKi().BazisImport(mappa, "ki.xml", "ki.xsd"); });
