@@ -63,7 +63,12 @@ namespace fs12_kliens.Tablak
 		private void Kiiras(object sender, EventArgs e)
 		{
 			if (!IsHandleCreated || IsDisposed) return;
-			if (InvokeRequired) { BeginInvoke(new EventHandler(Kiiras), sender, e); return; }
+			if (InvokeRequired)
+			{
+				try { BeginInvoke(new EventHandler(Kiiras), sender, e); }
+				catch (InvalidOperationException) { }
+				return;
+			}
 			lbl_FolyamatLeiras.Text = folyParam.FolyamatLeiras;
 			lbl_TablaNev.Text = folyParam.TablaNev;
 			lbl_LapSorszam.Text = folyParam.LapSorszam;
