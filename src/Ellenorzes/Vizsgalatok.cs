@@ -85,6 +85,7 @@ namespace fs12_kliens.Ellenorzes
 		private static bool Ures(Control c)
 		{
 			if (c is Komponensek.Cbx_int) return ((Komponensek.Cbx_int)c).Ertek == -1;
+			if (c is Komponensek.Cbx_int_szamsor) return ((Komponensek.Cbx_int_szamsor)c).Ertek == -1;
 			if (c is CheckBox) return false;
 			return c.Text.Trim() == string.Empty;
 		}

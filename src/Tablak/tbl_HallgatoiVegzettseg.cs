@@ -31,23 +31,7 @@ namespace fs12_kliens.Tablak
 		/// </summary>
 		public static bool Kitoltetlen(Form urlap, ParameterLista cellaTipusok)
 		{
-			for (int i = 0; i < cellaTipusok.Count; i++)
-			{
-				if (Altalanos.Konv_int(cellaTipusok.Ertek(i)) != Ellenorzes.Vizsgalatok.CellaKotelezo) continue;
-				Control[] talalt = urlap.Controls.Find(cellaTipusok.Nev(i), true);
-				if (talalt.Length == 0 || !talalt[0].Enabled) continue;
-				Control c = talalt[0];
-				bool ures;
-				if (c is Cbx_short) ures = ((Cbx_short)c).Ertek == -1;
-				else if (c is Cbx_int) ures = ((Cbx_int)c).Ertek == -1;
-				else if (c is Cbx_int_szamsor) ures = ((Cbx_int_szamsor)c).Ertek == -1;
-				else ures = c.Text.Trim() == string.Empty;
-				if (!ures) continue;
-				Uzen.Hiba("(" + c.Name + ") A mező kitöltése kötelező!");
-				c.Focus();
-				return true;
-			}
-			return false;
+			return !Ellenorzes.Vizsgalatok.SegedUrlapVezElemEllenorzes(urlap, cellaTipusok);
 		}
 	}
 }
