@@ -40,25 +40,6 @@ namespace System.Data.OleDb
 			});
 		}
 
-		// A closed connection is opened here and closed again when the reader is closed.
-		public OleDbDataReader ExecuteReader()
-		{
-			OleDbConnection conn = CheckConnection();
-			bool opened = conn.OpenIfClosed();
-			SqliteCommand k = null;
-			try
-			{
-				k = Build(conn.Inner);
-				return new OleDbDataReader(k.ExecuteReader(), k, opened ? conn : null);
-			}
-			catch
-			{
-				if (k != null) k.Dispose();
-				if (opened) conn.Close();
-				throw;
-			}
-		}
-
 		public void Dispose() { }
 
 		// All rows of the result, with the column names and the column types Jet would give.
