@@ -178,6 +178,7 @@ namespace fs12_kliens
 			try
 			{
 				int lap = (kijelolesMegtartas && tvw_Lajstrom.SelectedNode != null) ? (int)tvw_Lajstrom.SelectedNode.Tag : 0;
+				object tabla = kijelolesMegtartas ? lbx_Tablak.SelectedItem : null;
 				Komponensek.DB db = new Komponensek.DB();
 				int_id = Altalanos.Konv_int(db.SkalarErtekStrSQL("SELECT int_id FROM Mentve"));
 				Text = Altalanos.PrgNev + " - " + Altalanos.Konv_string(db.SkalarErtekStrSQL("SELECT Rovid_nev FROM Intezmenyek WHERE Azonosito=" + int_id));
@@ -203,6 +204,7 @@ namespace fs12_kliens
 				tvw_Lajstrom.ExpandAll();
 				tvw_Lajstrom.EndUpdate();
 				if (csomopontok[lap] != null) tvw_Lajstrom.SelectedNode = (TreeNode)csomopontok[lap];
+				if (tabla != null) lbx_Tablak.SelectedItem = tabla;
 			}
 			catch (Exception ex) { tvw_Lajstrom.EndUpdate(); Uzen.Hiba(ex.Message); }
 		}
@@ -294,7 +296,7 @@ namespace fs12_kliens
 				System.ComponentModel.CancelEventHandler kulso = (System.ComponentModel.CancelEventHandler)
 					Delegate.CreateDelegate(typeof(System.ComponentModel.CancelEventHandler), nyitottUrlap, "OnClosing_Kulso");
 				this.Closing += kulso;
-				nyitottUrlap.Closed += delegate { this.Closing -= kulso; nyitottUrlap = null; SorokFrissitese(); };
+				nyitottUrlap.Closed += delegate { this.Closing -= kulso; nyitottUrlap = null; LajstromFrissites(true); };
 				nyitottUrlap.Show(this);
 			}
 			catch (Exception ex) { nyitottUrlap = null; Uzen.Hiba(ex.Message); }

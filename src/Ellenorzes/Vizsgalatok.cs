@@ -58,7 +58,8 @@ namespace fs12_kliens.Ellenorzes
 					else if (c is Komponensek.Cbx_string_beir) ((Komponensek.Cbx_string_beir)c).ReadOnly = tiltott;
 					else if (c is Komponensek.Chk_bool) ((Komponensek.Chk_bool)c).ReadOnly = tiltott;
 					else c.Enabled = !tiltott;
-					c.BackColor = tiltott ? PrgParameterek.Szin_CellaTiltott : PrgParameterek.Szin_CellaHatter;
+					if (tiltott) c.BackColor = PrgParameterek.Szin_CellaTiltott;
+					else if (c.Enabled) c.BackColor = PrgParameterek.Szin_CellaHatter;
 				}
 				Engedelyezes(c, cellaTipusok, mindTiltott);
 			}

@@ -283,6 +283,7 @@ namespace fs12_kliens
             this.btn_megsem.Size = new System.Drawing.Size(70, 24);
             this.btn_megsem.TabIndex = 32;
             this.btn_megsem.Text = "Mégsem";
+            this.btn_megsem.Click += new System.EventHandler(this.btn_megsem_Click);
             // 
             // btn_felvitel
             // 
@@ -483,6 +484,11 @@ namespace fs12_kliens
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }
+        }
+
+        private void btn_megsem_Click(object sender, System.EventArgs e)
+        {
+            this.Close();
         }
 
         /// <summary>

@@ -29,6 +29,14 @@ namespace fs12_kliens.Tests
 			return new Komponensek.DB().ListaStrSql("SELECT * FROM a03t17 WHERE int_id=" + int_id + " AND l_id=" + l_id + " ORDER BY s_id");
 		}
 
+		/// <summary>A főablakban kiválasztott adatlap, tábla és a rácsban látható sorok száma.</summary>
+		private static string Kivalasztas(frm_Fomenu fomenu)
+		{
+			return ((TreeView)fomenu.Controls.Find("tvw_Lajstrom", true)[0]).SelectedNode.Text + "|"
+				+ ((ListBox)fomenu.Controls.Find("lbx_Tablak", true)[0]).SelectedItem + "|"
+				+ ((DataTable)((DataGridView)fomenu.Controls.Find("dgv_Sorok", true)[0]).DataSource).Rows.Count;
+		}
+
 		private static frm_Fomenu Fomenu()
 		{
 			Teszt.UjAdatbazis();
@@ -41,11 +49,13 @@ namespace fs12_kliens.Tests
 		public void Uj_sor_es_modositas_a_foablakbol_az_osszesen_sor_kovet()
 		{
 			frm_Fomenu fomenu = Fomenu();
-			new Komponensek.DB().FuttatStrSql("UPDATE sta3kep SET Ellenorizve=true WHERE l_id=" + l_id);
 			Form uj = null;
+			string ellenorzott = null;
 			List<string> uzenetek = Teszt.Futtat(delegate
 			{
 				uj = Teszt.Urlap(fomenu, l_id, "a03t17", 0);
+				Teszt.Menupont(fomenu.Menu, "Tábla ellenőrzése").PerformClick();
+				ellenorzott = Kivalasztas(fomenu);
 				Beir(uj, "tbx_o01", "Béke Diákotthon");
 				Beir(uj, "tbx_o03", "40");
 				Beir(uj, "tbx_o04", "25");
@@ -57,7 +67,9 @@ namespace fs12_kliens.Tests
 				Beir(uj, "tbx_cim_hsz", "7");
 				Felvitel(uj);
 			});
-			Assert.Empty(uzenetek);
+			Assert.Equal(new string[] { "A vizsgálat nem talált hibát." }, uzenetek.ToArray());
+			Assert.Equal("sta3kep 10510002 (3) - ellenőrzött|a03t17|2", ellenorzott);
+			Assert.Equal("sta3kep 10510002 (3)|a03t17|3", Kivalasztas(fomenu));
 			Assert.Equal(DialogResult.OK, uj.DialogResult);
 			DataTable dt = Sorok();
 			Assert.Equal(3, dt.Rows.Count);

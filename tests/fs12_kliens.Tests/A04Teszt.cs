@@ -169,5 +169,26 @@ namespace fs12_kliens.Tests
 			Assert.Contains("Az ebből nem magyar állampolgár mező nem lehet nagyobb, mint az összesen!", uzenetek);
 			Assert.Empty(Sorok("SELECT * FROM a04t41 WHERE s_id>1").Rows);
 		}
+
+		[Fact]
+		public void Megsem_bezarja_az_urlapot_az_orszag_valtozasa_utan_a_mentesre_rakerdezve()
+		{
+			Teszt.UjAdatbazis();
+			new DB().FuttatStrSql("INSERT INTO a04t40 (int_id, l_id, s_id, o01, o02) VALUES (" + IntId + ", " + LId + ", 2, 203, 1)");
+			bool nyitva = true;
+			List<string> uzenetek = Megnyit("a04t10", 0, delegate (Form f) { Teszt.Gomb(f, "Mégsem"); nyitva = f.Visible; });
+			Assert.False(nyitva);
+			Assert.Empty(uzenetek);
+
+			uzenetek = Megnyit("a04t40", 2, delegate (Form f)
+			{
+				((Cbx_int)Vez(f, "cbx_o01")).Ertek = 826;
+				Teszt.Gomb(f, "Mégsem");
+				nyitva = f.Visible;
+			});
+			Assert.False(nyitva);
+			Assert.Equal(new string[] { "Az űrlap adatai megváltoztak. Menti a változásokat?" }, uzenetek.ToArray());
+			Assert.Equal(203, Sorok("SELECT o01 FROM a04t40 WHERE s_id=2").Rows[0]["o01"]);
+		}
 	}
 }

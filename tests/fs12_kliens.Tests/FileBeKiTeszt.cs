@@ -60,6 +60,10 @@ namespace fs12_kliens.Tests
 				"<NewDataSet><mentve><int_id>" + int_id + "</int_id><ver>11.0.0.0</ver><ver_wtb>12.0.0</ver_wtb></mentve></NewDataSet>");
 			List<string> uzenetek = Teszt.Futtat(delegate { new FileBeKi().BazisImport(mappa, "regi.xml", "regi.xsd"); });
 			Assert.Contains(uzenetek, u => u.StartsWith("A visszatöltés során hiba lépett fel. Nem kompatibilis adatállomány! Alk.ver.:11.0.0.0"));
+			DB db = new DB();
+			Assert.Equal(5, db.SkalarErtekStrSQL("SELECT count(*) FROM LajstromUnion WHERE int_id=" + int_id));
+			Assert.Equal(1, db.SkalarErtekStrSQL("SELECT count(*) FROM a04t10 WHERE l_id=4"));
+			Assert.Equal(int_id, db.SkalarErtekStrSQL("SELECT int_id FROM Mentve"));
 		}
 	}
 }

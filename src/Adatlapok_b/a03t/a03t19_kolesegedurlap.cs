@@ -585,6 +585,7 @@ namespace fs12_kliens
 			this.btn_megsem.Size = new System.Drawing.Size(70, 24);
 			this.btn_megsem.TabIndex = 42;
 			this.btn_megsem.Text = "Mégsem";
+			this.btn_megsem.Click += new System.EventHandler(this.btn_megsem_Click);
 			// 
 			// btn_felvitel
 			// 
@@ -884,6 +885,11 @@ namespace fs12_kliens
 					this.Close();
 				}
 			}
+		}
+
+		private void btn_megsem_Click(object sender, System.EventArgs e)
+		{
+			this.Close();
 		}
 
 		private void tbx_o05_TextChanged(object sender, System.EventArgs e)

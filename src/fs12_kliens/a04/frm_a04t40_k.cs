@@ -133,6 +133,7 @@ namespace fs12_kliens
 			this.cbx_o01.Size = new System.Drawing.Size(184, 21);
 			this.cbx_o01.TabIndex = 2;
 			this.cbx_o01.Text = "cbx_o01";
+			this.cbx_o01.TextChanged += new System.EventHandler(this.cbx_o01_TextChanged);
 			// 
 			// lbl_Alap1
 			// 

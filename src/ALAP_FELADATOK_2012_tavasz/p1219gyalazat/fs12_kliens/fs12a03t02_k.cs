@@ -506,6 +506,7 @@ namespace fs12_kliens
             this.btn_megsem.Size = new System.Drawing.Size(70, 24);
             this.btn_megsem.TabIndex = 40;
             this.btn_megsem.Text = "Mégsem";
+            this.btn_megsem.Click += new System.EventHandler(this.btn_megsem_Click);
             // 
             // btn_felvitel
             // 
@@ -840,6 +841,11 @@ namespace fs12_kliens
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }
+        }
+
+        private void btn_megsem_Click(object sender, System.EventArgs e)
+        {
+            this.Close();
         }
 
         /* a külső áramkörből kezdeményezett záráshoz: pl: válaszüzenetben nemre állítás esetén */

@@ -562,6 +562,7 @@ namespace fs12_kliens
 
         private void btn_Megsem_Click(object sender, System.EventArgs e)
         {
+            this.Close();
         }
 
         #endregion

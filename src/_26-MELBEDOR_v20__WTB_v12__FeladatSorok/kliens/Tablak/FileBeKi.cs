@@ -172,9 +172,6 @@ namespace fs12_kliens.Tablak
             try
             {
                 
-                folyParam.FolyamatLeiras="Adattáblák inicializásása folyamatban.";
-                AdatlapMuveletek.IntezmenyTorles();
-                
                 folyParam.FolyamatLeiras = "Adatok összegyűjtése folyamatban.";
                 DataSet ds = new DataSet();
                 string fajlNevEleresiUtXML = eleresiUt + "\\"+fajlNevXML;
@@ -192,6 +189,8 @@ namespace fs12_kliens.Tablak
                 folyParam.FolyamatLeiras = "Adatok betöltése folyamatban.";
                 if (VerzioEllenorzes(ds.Tables["mentve"])) 
                 {
+                    folyParam.FolyamatLeiras="Adattáblák inicializásása folyamatban.";
+                    AdatlapMuveletek.IntezmenyTorles();
                     dbbe.OpenConn();
                     string id;
                     foreach (DataTable dt in ds.Tables)

@@ -391,6 +391,7 @@ namespace fs12_kliens
             this.tbx_o15.Size = new System.Drawing.Size(64, 20);
             this.tbx_o15.TabIndex = 41;
             this.tbx_o15.Text = "tbx_o15";
+            this.tbx_o15.TextChanged += new System.EventHandler(this.tbx_o15_TextChanged);
             // 
             // lbl_Alap21
             // 
@@ -412,6 +413,7 @@ namespace fs12_kliens
             this.tbx_o14.Size = new System.Drawing.Size(64, 20);
             this.tbx_o14.TabIndex = 39;
             this.tbx_o14.Text = "tbx_o14";
+            this.tbx_o14.TextChanged += new System.EventHandler(this.tbx_o14_TextChanged);
             // 
             // lbl_Alap20
             // 

@@ -385,6 +385,7 @@ namespace fs12_kliens
             this.btn_megsem.Size = new System.Drawing.Size(70, 24);
             this.btn_megsem.TabIndex = 22;
             this.btn_megsem.Text = "Mégsem";
+            this.btn_megsem.Click += new System.EventHandler(this.btn_megsem_Click);
             // 
             // btn_felvitel
             // 
@@ -627,6 +628,11 @@ namespace fs12_kliens
                 }
             }
          
+        }
+
+        private void btn_megsem_Click(object sender, System.EventArgs e)
+        {
+            this.Close();
         }
 
         public void OnClosing_Kulso(object sender, System.ComponentModel.CancelEventArgs e)
