@@ -235,10 +235,11 @@ namespace fs12_kliens
 			}
 		}
 
-		/// <summary>A főablakból kezdeményezett záráshoz.</summary>
+		/// <summary>A főablakból kezdeményezett záráshoz: ha az űrlap nyitva marad, a főablak sem zárul be.</summary>
 		public void OnClosing_Kulso(Object sender, CancelEventArgs e)
 		{
 			this.Close();
+			if (this.Visible) e.Cancel = true;
 		}
 
 		protected override void OnClosing(CancelEventArgs e)

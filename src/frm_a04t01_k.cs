@@ -435,7 +435,7 @@ namespace fs12_kliens
             Ellenorzes.frm_VizsgFolyamat frm = new Ellenorzes.frm_VizsgFolyamat(int_id, l_id, Nev, Owner);
             frm.ShowDialog(this);
             if (frm.Vizsgalat.Hibatlan)
-            { Uzen.Info("A vizsgálat nem talált hibát."); return; }
+            { Uzen.Info("A vizsgálat nem talált hibát."); frm.Dispose(); return; }
             if (!frm.Vizsgalat.Megszakitas)
             {
                 if (MessageBox.Show(this, "A vizsgálat hibákat talált. Megjeleníti a hibák listáját?", "Hiba vizsgálat", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
@@ -445,6 +445,7 @@ namespace fs12_kliens
             {
                 Uzen.Figyelmeztet("A vizsgálat megszakítva.");
             }
+            frm.Dispose();
         }
         #endregion
 
@@ -503,6 +504,7 @@ namespace fs12_kliens
                 _s1SzakKiiras(null, null);
                 _s1KepzesSzintBeallitas(null, null);
             }
+            cFrmSzak.Dispose();
         }
 
         private void btn_s2_SzakValasztas_Click(object sender, EventArgs e)
@@ -516,6 +518,7 @@ namespace fs12_kliens
                 _s2SzakKiiras(null, null);
                 _s2KepzesSzintBeallitas(null, null);
             }
+            cFrmSzak.Dispose();
         }
 
         private void btn_Megsem_Click(object sender, EventArgs e)

@@ -406,7 +406,7 @@ namespace fs12_kliens
 
             if ((elso + masodik <= ossz) && ervenyes_nyelv && tobbszoros_nyelv)
             {
-                strSql = "Select count(*) FROM a04t10 WHERE Int_id=" + int_id.ToString() + " AND l_id=" + l_id.ToString();
+                strSql = "Select max(s_id) FROM a04t10 WHERE Int_id=" + int_id.ToString() + " AND l_id=" + l_id.ToString();
                 int rekordszam = Altalanos.Konv_int(kezelo.SkalarErtekStrSQL(strSql));
                 rekordszam++;
                 Komponensek.ParameterLista paramLista = new Komponensek.ParameterLista();
@@ -499,6 +499,7 @@ namespace fs12_kliens
         public void OnClosing_Kulso(object sender, System.ComponentModel.CancelEventArgs e)
         {
             this.Close();
+            if (this.Visible) e.Cancel = true;
         }
 
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
@@ -550,6 +551,7 @@ namespace fs12_kliens
                     Uzen.Figyelmeztet("A vizsgálat megszakítva.");
                 }
             }
+            VizsgFolyamat.Dispose();
         }
 
         private void cbx_o01_TextChanged(object sender, System.EventArgs e)

@@ -171,6 +171,23 @@ namespace fs12_kliens.Tests
 		}
 
 		[Fact]
+		public void A04t41_uj_sor_a_legnagyobb_sorszam_utan_kerul_kimaradt_sorszam_eseten_is()
+		{
+			Teszt.UjAdatbazis();
+			new DB().FuttatStrSql("INSERT INTO a04t41 (int_id, l_id, s_id, o01, o02, o10) VALUES (" + IntId + ", " + LId + ", 3, 40, 5, 5)");
+			List<string> uzenetek = Megnyit("a04t41", 0, delegate (Form f)
+			{
+				((Cbx_int)Vez(f, "cbx_o01")).Ertek = 203;
+				Ertek(f, "tbx_o02", "2");
+				Teszt.Gomb(f, "Felvitel");
+			});
+
+			Assert.Empty(uzenetek);
+			DataTable sorok = Sorok("SELECT s_id, o01, o02 FROM a04t41 WHERE s_id>1 ORDER BY s_id");
+			Assert.Equal(new object[] { 3, 40, 5, 4, 203, 2 }, new object[] { sorok.Rows[0]["s_id"], sorok.Rows[0]["o01"], sorok.Rows[0]["o02"], sorok.Rows[1]["s_id"], sorok.Rows[1]["o01"], sorok.Rows[1]["o02"] });
+		}
+
+		[Fact]
 		public void Megsem_bezarja_az_urlapot_az_orszag_valtozasa_utan_a_mentesre_rakerdezve()
 		{
 			Teszt.UjAdatbazis();

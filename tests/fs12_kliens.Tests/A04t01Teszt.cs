@@ -147,5 +147,35 @@ namespace fs12_kliens.Tests
 			Assert.False(ujBelepo);
 			Assert.Equal(new object[] { PrgParameterek.Szin_CellaTiltott, PrgParameterek.Szin_CellaTiltott, PrgParameterek.Szin_CellaHatter }, szinek);
 		}
+
+		[Fact]
+		public void A_fomenu_nyitva_marad_ha_a_modositott_urlap_menteset_megszakitjak()
+		{
+			Teszt.UjAdatbazis();
+			frm_Fomenu fomenu = new frm_Fomenu();
+			string valasz = "Cancel";
+			bool fomenuNyitva = false, urlapNyitva = false;
+			List<string> uzenetek = Teszt.Futtat(delegate
+			{
+				fomenu.Show();
+				Form urlap = Teszt.Urlap(fomenu, LId, "a04t01", 0);
+				A04Teszt.Ertek(urlap, "tbx_s1o09", "10");
+				fomenu.Close();
+				fomenuNyitva = fomenu.Visible;
+				urlapNyitva = urlap.Visible;
+				valasz = "No";
+				fomenu.Close();
+			}, delegate (Form ablak)
+			{
+				if (!Teszt.Uzenetablak(ablak)) return false;
+				Teszt.Gomb(ablak, valasz);
+				return true;
+			});
+
+			Assert.Equal(2, uzenetek.Count);
+			Assert.True(fomenuNyitva);
+			Assert.True(urlapNyitva);
+			Assert.False(fomenu.Visible);
+		}
 	}
 }

@@ -691,7 +691,7 @@ namespace fs12_kliens
 
 			if (Mentheto())
 			{
-				string szöveg = "Select count(*) FROM "+Nev+" WHERE Int_id="+int_id.ToString()+" AND l_id="+l_id.ToString();
+				string szöveg = "Select max(s_id) FROM "+Nev+" WHERE Int_id="+int_id.ToString()+" AND l_id="+l_id.ToString();
 				int sorszám = Altalanos.Konv_int(Kezel.SkalarErtekStrSQL(szöveg));
 				sorszám = sorszám + 1;
 				string cim = string.Empty;
@@ -839,11 +839,13 @@ namespace fs12_kliens
 					Uzen.Figyelmeztet("A vizsgálat megszakítva.");
 				}
 			}
+			VizsgForm.Dispose();
 		}
 
 		public void OnClosing_Kulso(object sender, CancelEventArgs e)
 		{
 			this.Close();
+			if (this.Visible) e.Cancel = true;
 		}
 
 		protected override void OnClosing(CancelEventArgs e)

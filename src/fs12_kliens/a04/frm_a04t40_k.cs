@@ -553,7 +553,7 @@ namespace fs12_kliens
 
 			if (Mentheto())
 			{
-				string sqlstr = "Select count(*) FROM a04t40 WHERE Int_id=" + int_id.ToString() +
+				string sqlstr = "Select max(s_id) FROM a04t40 WHERE Int_id=" + int_id.ToString() +
 					" AND l_id=" + l_id.ToString();
 				int pl_id = Altalanos.Konv_int(dbm.SkalarErtekStrSQL(sqlstr));
 				pl_id = pl_id + 1;
@@ -646,6 +646,7 @@ namespace fs12_kliens
 				}
 			}
 
+			ell.Dispose();
 		}
 
 		#region Gombok kezelése
@@ -758,6 +759,7 @@ namespace fs12_kliens
 		public void OnClosing_Kulso(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			this.Close();
+			if (this.Visible) e.Cancel = true;
 		}
 
 		protected override void OnClosing(System.ComponentModel.CancelEventArgs e)

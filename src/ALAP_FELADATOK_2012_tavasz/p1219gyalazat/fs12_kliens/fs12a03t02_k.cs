@@ -637,7 +637,7 @@ namespace fs12_kliens
 
             if (Mentheto())
             {
-                string SQLsorok = "Select count(*) FROM a04t02 WHERE Int_id=" + int_id + " AND l_id=" + l_id;
+                string SQLsorok = "Select max(s_id) FROM a04t02 WHERE Int_id=" + int_id + " AND l_id=" + l_id;
                 int sorokSzama = Altalanos.Konv_int(Mentesek.SkalarErtekStrSQL(SQLsorok));
                 Komponensek.ParameterLista parameterek = new Komponensek.ParameterLista();
 
@@ -759,6 +759,7 @@ namespace fs12_kliens
                     Uzen.Figyelmeztet("A vizsgálat megszakítva.");
                 }
             }
+            folyamat.Dispose();
         }
 
         private void btn_TudomanyAg_Click(object sender, EventArgs e)
@@ -773,6 +774,7 @@ namespace fs12_kliens
                 tudAg.SzakKod = tudagValaszto.Szak.SzakKod;
                 tudAg.SzakNev = tudagValaszto.Szak.SzakNev;
             }
+            tudagValaszto.Dispose();
         }
 
         private void Osszesen()
@@ -852,6 +854,7 @@ namespace fs12_kliens
         public void OnClosing_Kulso(Object sender, CancelEventArgs e)
         {
             this.Close();
+            if (this.Visible) e.Cancel = true;
         }
 
         protected override void OnClosing(CancelEventArgs e)

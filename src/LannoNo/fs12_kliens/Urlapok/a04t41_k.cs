@@ -571,7 +571,7 @@ namespace fs12_kliens
             bool visszater = false;
             if (Mentheto())
             {
-                string sqlstr = "Select count(*) FROM a04t41 WHERE Int_id=" + int_id.ToString() + " AND l_id=" + l_id.ToString();
+                string sqlstr = "Select max(s_id) FROM a04t41 WHERE Int_id=" + int_id.ToString() + " AND l_id=" + l_id.ToString();
                 int maxid = Altalanos.Konv_int(DB.SkalarErtekStrSQL(sqlstr));
 
                 Komponensek.ParameterLista ParLista = new fs12_kliens.Komponensek.ParameterLista();
@@ -670,6 +670,7 @@ namespace fs12_kliens
                 }
             }
 
+            Folyamat.Dispose();
         }
 
         private void btn_felvitel_Click(object sender, EventArgs e)
@@ -794,6 +795,7 @@ namespace fs12_kliens
         public void OnClosing_Kulso(object sender, System.ComponentModel.CancelEventArgs e)
         {
             Close();
+            if (Visible) e.Cancel = true;
         }
 
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e)

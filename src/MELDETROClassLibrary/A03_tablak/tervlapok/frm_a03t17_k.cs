@@ -453,7 +453,7 @@ namespace fs12_kliens
             if (Mentheto()) 
             { 
                 //megtudjuk hanyas sorszám lesz a vegén
-                String Sor = "Select count(*) FROM a03t17 WHERE Int_id=" + int_id.ToString()
+                String Sor = "Select max(s_id) FROM a03t17 WHERE Int_id=" + int_id.ToString()
                             + " AND l_id=" + l_id.ToString();
                 int sorsz = Altalanos.Konv_int(db.SkalarErtekStrSQL(Sor));
                 Komponensek.ParameterLista parameterLista = new Komponensek.ParameterLista();
@@ -558,6 +558,7 @@ namespace fs12_kliens
             {
                 Uzen.Figyelmeztet("A vizsgálat megszakítva.");
             }
+            ell_ablak.Dispose();
         }
 
         private void btn_Megsem_Click(object sender, System.EventArgs e)
@@ -628,6 +629,7 @@ namespace fs12_kliens
         public void OnClosing_Kulso(object sender, System.ComponentModel.CancelEventArgs e)
         {
             this.Close();
+            if (this.Visible) e.Cancel = true;
         }
 
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e)

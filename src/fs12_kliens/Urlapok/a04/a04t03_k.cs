@@ -813,7 +813,7 @@ namespace fs12_kliens
             if (Mentheto())
             {
 
-                string sql = "Select count(*) FROM a04t03 WHERE Int_id=" + int_id + " AND l_id=" + l_id;
+                string sql = "Select max(s_id) FROM a04t03 WHERE Int_id=" + int_id + " AND l_id=" + l_id;
                 int sorsz = Altalanos.Konv_int(ms.SkalarErtekStrSQL(sql));
                 ParameterLista pl = new ParameterLista();
                 sorsz++;
@@ -937,6 +937,7 @@ namespace fs12_kliens
                 else
                     Uzen.Figyelmeztet("A vizsgálat megszakítva.");
             }
+            hibak.Dispose();
         }
 
         private void btn_felvitel_Click(object sender, System.EventArgs e)
@@ -1043,6 +1044,7 @@ namespace fs12_kliens
         public void OnClosing_Kulso(object sender, System.ComponentModel.CancelEventArgs e)
         {
             Close();
+            if (Visible) e.Cancel = true;
         }
 
         protected override void OnClosing(CancelEventArgs e)

@@ -485,7 +485,7 @@ namespace fs12_kliens
             if (Mentheto())
             {
                 #region s_id megnyitása elfogadáshoz
-                string mySqlStr = "Select count(*) FROM a03t20 WHERE Int_id=" + int_id.ToString() + " AND l_id=" + l_id.ToString();
+                string mySqlStr = "Select max(s_id) FROM a03t20 WHERE Int_id=" + int_id.ToString() + " AND l_id=" + l_id.ToString();
 
                 int s_idInt = Altalanos.Konv_int(db.SkalarErtekStrSQL(mySqlStr));
 
@@ -615,6 +615,7 @@ namespace fs12_kliens
                 }
                 
             }
+            ell.Dispose();
         }
 
         private void btn_felvitel_Click(object sender, System.EventArgs e)
@@ -638,6 +639,7 @@ namespace fs12_kliens
         public void OnClosing_Kulso(object sender, System.ComponentModel.CancelEventArgs e)
         {
             this.Close();
+            if (this.Visible) e.Cancel = true;
         }
 
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
