@@ -58,7 +58,9 @@ namespace fs12_kliens.Tests
 			Directory.CreateDirectory(mappa);
 			File.WriteAllText(Path.Combine(mappa, "regi.xml"),
 				"<NewDataSet><mentve><int_id>" + int_id + "</int_id><ver>11.0.0.0</ver><ver_wtb>12.0.0</ver_wtb></mentve></NewDataSet>");
-			List<string> uzenetek = Teszt.Futtat(delegate { new FileBeKi().BazisImport(mappa, "regi.xml", "regi.xsd"); });
+			bool sikeres = true;
+			List<string> uzenetek = Teszt.Futtat(delegate { sikeres = new FileBeKi().BazisImport(mappa, "regi.xml", "regi.xsd"); });
+			Assert.False(sikeres);
 			Assert.Contains(uzenetek, u => u.StartsWith("A visszatöltés során hiba lépett fel. Nem kompatibilis adatállomány! Alk.ver.:11.0.0.0"));
 			DB db = new DB();
 			Assert.Equal(5, db.SkalarErtekStrSQL("SELECT count(*) FROM LajstromUnion WHERE int_id=" + int_id));

@@ -96,10 +96,16 @@ namespace fs12_kliens.Tablak
                 folyParam.FolyamatLeiras = "Adatok kiírása folymatban.";
 
                 fs = new FileStream(fajlNevEleresiUtXML, FileMode.Create);
-                writer = new XmlTextWriter(fs, System.Text.Encoding.Unicode);
-                ds.WriteXml(writer);
-                writer.Close();
-                fs.Close();
+                try
+                {
+                    writer = new XmlTextWriter(fs, System.Text.Encoding.Unicode);
+                    ds.WriteXml(writer);
+                    writer.Close();
+                }
+                finally
+                {
+                    fs.Close();
+                }
                 
                 folyParam.FolyamatLeiras = "Adatok kiírása befejeződött.";
                 
@@ -180,11 +186,17 @@ namespace fs12_kliens.Tablak
                 XmlTextReader reader = null;
                 
                 fs = new FileStream(fajlNevEleresiUtXML, FileMode.Open, FileAccess.Read);
-                reader = new XmlTextReader(fs);
-                reader.XmlResolver = null;
-                ds.ReadXml(reader, XmlReadMode.Auto);
-                reader.Close();
-                fs.Close();
+                try
+                {
+                    reader = new XmlTextReader(fs);
+                    reader.XmlResolver = null;
+                    ds.ReadXml(reader, XmlReadMode.Auto);
+                    reader.Close();
+                }
+                finally
+                {
+                    fs.Close();
+                }
                 
                 folyParam.FolyamatLeiras = "Adatok betöltése folyamatban.";
                 if (VerzioEllenorzes(ds.Tables["mentve"])) 
@@ -211,6 +223,7 @@ namespace fs12_kliens.Tablak
                     folyParam.TablaNev=string.Empty;
                     dbbe.CloseConn();
                     folyParam.FolyamatLeiras="Adatok betöltése befejeződött.";
+                    muveletSikeres=true;
                 }
                 else
                 {
@@ -218,7 +231,6 @@ namespace fs12_kliens.Tablak
                     dbbe.CloseConn();
                     folyParam.FolyamatLeiras = "Adatok betöltése sikertelen.";
                 }
-                muveletSikeres=true;
                 MuveletVege(null, null);
             }
             catch (Exception ex) { dbbe.CloseConn(); Uzen.Hiba(ex.Message); MuveletVege(null,null); }
@@ -324,10 +336,16 @@ namespace fs12_kliens.Tablak
                     adapter.Fill(ds, rw["TablaNev"].ToString());
                 }
                 fs = new FileStream(fajlNevEleresiUtXML, FileMode.Create);
-                writer = new XmlTextWriter(fs, System.Text.Encoding.Unicode);
-                ds.WriteXml(writer);
-                writer.Close();
-                fs.Close();
+                try
+                {
+                    writer = new XmlTextWriter(fs, System.Text.Encoding.Unicode);
+                    ds.WriteXml(writer);
+                    writer.Close();
+                }
+                finally
+                {
+                    fs.Close();
+                }
 
                 return fajlNevEleresiUtXML;
             }
@@ -349,7 +367,7 @@ namespace fs12_kliens.Tablak
 
                 return muveletSikeres;
             }
-            else return !muveletSikeres;
+            else return false;
             
         }
         public void TrnImportMuveletek()
@@ -374,12 +392,18 @@ namespace fs12_kliens.Tablak
                 XmlTextReader reader = null;
 
                 fs = new FileStream(fajlNevXML, FileMode.Open, FileAccess.Read);
-                reader = new XmlTextReader(fs);
-                reader.XmlResolver = null;
-                ds.ReadXml(reader,XmlReadMode.Auto);
+                try
+                {
+                    reader = new XmlTextReader(fs);
+                    reader.XmlResolver = null;
+                    ds.ReadXml(reader,XmlReadMode.Auto);
                 
-                reader.Close();
-                fs.Close();
+                    reader.Close();
+                }
+                finally
+                {
+                    fs.Close();
+                }
 
                 if (VerzioEllenorzes(ds.Tables["mentve"]))
                 {
@@ -594,7 +618,7 @@ namespace fs12_kliens.Tablak
                 itb = "Select * FROM intezmenyek";
                 adatmentes.AdatMentes(itb,bedt);
             }
-            catch (Exception ex) { Uzen.Hiba(ex.Message); }
+            catch (Exception) { throw; }
         }
 
     }
