@@ -81,6 +81,7 @@ namespace fs12_kliens.Ellenorzes
             lapkod = plapkod;
             tablaNev = ptablaNev;
             Thread masodlagosSzal = new Thread(this.OsszesitesBazisbanMuveletek);
+            masodlagosSzal.CurrentCulture = Thread.CurrentThread.CurrentCulture;
             Tablak.frm_TblFolyamatok frm_fp = new Tablak.frm_TblFolyamatok(this.FolyParam, false);
             this.MuveletVege += new EventHandler(frm_fp.frm_TblFolyamatok_folyVege);
             this.MuveletMegszakadt += new EventHandler(frm_fp.frm_TblFolyamatok_folyVege);
@@ -324,6 +325,28 @@ namespace fs12_kliens.Ellenorzes
         }
 
         /// <summary>
+        /// Az s_id szerint csoportosított lekérdezés eredményéből hiányzó s_id-k helyére nulla értékű sort szúr,
+        /// hogy a potlandoTabla i. sora a sIdk[i] s_id-jű sor legyen
+        /// </summary>
+        /// <param name="sIdk">A várt s_id-k, növekvő sorrendben</param>
+        /// <param name="potlandoTabla">Pótlandó tábla (s_id oszloppal, s_id szerint rendezve)</param>
+        private void DataTableHianyzoSorok(int[] sIdk, ref DataTable potlandoTabla)
+        {
+            for (int i = 0; i < sIdk.Length; i++)
+            {
+                if (i < potlandoTabla.Rows.Count && Altalanos.Konv_int(potlandoTabla.Rows[i]["s_id"]) == sIdk[i])
+                    continue;
+                DataRow row = potlandoTabla.NewRow();
+                foreach (DataColumn dc in potlandoTabla.Columns)
+                {
+                    row[dc] = 0;
+                }
+                row["s_id"] = sIdk[i];
+                potlandoTabla.Rows.InsertAt(row, i);
+            }
+        }
+
+        /// <summary>
         /// Null értékek nullára cserélése az adattáblán belül
         /// </summary>
         /// <param name="nullazoTabla">nullázó tábla </param>
@@ -494,10 +517,7 @@ namespace fs12_kliens.Ellenorzes
             parancs += " GROUP BY a04t08" + fm + ".s_id";
             parancs += " ORDER BY a04t08" + fm + ".s_id";
             dt_sum = db.ListaStrSql(parancs);
-            if (dt_sum.Rows.Count == 0)
-            {
-                DataTableNullazo(1, 8, 0, 3, ref dt_sum);
-            }
+            DataTableHianyzoSorok(new int[] { 4, 5, 6 }, ref dt_sum);
 
             DataTableMasolo(1, 8, 12, 2, ref dt_tabla, ref dt_sum);
             DataTableMasolo(1, 8, 13, 0, ref dt_tabla, ref dt_sum);
@@ -905,10 +925,7 @@ namespace fs12_kliens.Ellenorzes
                         pintkod, plapkod, false) + ") and s_id in (1,2,4,6) ";
                     parancs += "GROUP BY s_id  ORDER BY s_id";
                     dt_sum = db.ListaStrSql(parancs);
-                    if (dt_sum.Rows.Count == 0)
-                    {
-                        DataTableNullazo(1, 1, 0, 3, ref dt_sum);
-                    }
+                    DataTableHianyzoSorok(new int[] { 1, 2, 4, 6 }, ref dt_sum);
                     db_mentecs_tabla.Rows[0]["o01"] = dt_sum.Rows[3]["o01"];
                     db_mentecs_tabla.Rows[1]["o01"] = dt_sum.Rows[0]["o01"];
                     db_mentecs_tabla.Rows[2]["o01"] = dt_sum.Rows[1]["o01"];
@@ -920,10 +937,7 @@ namespace fs12_kliens.Ellenorzes
                         pintkod, plapkod, false) + ") and s_id in (1,2,4,6) ";
                     parancs += "GROUP BY s_id  ORDER BY s_id";
                     dt_sum = db.ListaStrSql(parancs);
-                    if (dt_sum.Rows.Count == 0)
-                    {
-                        DataTableNullazo(2, 2, 0, 3, ref dt_sum);
-                    }
+                    DataTableHianyzoSorok(new int[] { 1, 2, 4, 6 }, ref dt_sum);
                     db_mentecs_tabla.Rows[0]["o02"] = dt_sum.Rows[3]["o02"];
                     db_mentecs_tabla.Rows[1]["o02"] = dt_sum.Rows[0]["o02"];
                     db_mentecs_tabla.Rows[2]["o02"] = dt_sum.Rows[1]["o02"];
@@ -954,10 +968,7 @@ namespace fs12_kliens.Ellenorzes
                         pintkod, plapkod, false) + ") and s_id in (1,2,4,6) ";
                     parancs += "GROUP BY s_id  ORDER BY s_id";
                     dt_sum = db.ListaStrSql(parancs);
-                    if (dt_sum.Rows.Count == 0)
-                    {
-                        DataTableNullazo(1, 1, 0, 3, ref dt_sum);
-                    }
+                    DataTableHianyzoSorok(new int[] { 1, 2, 4, 6 }, ref dt_sum);
                     db_mentecs_tabla.Rows[0]["o01"] = dt_sum.Rows[3]["o01"];
                     db_mentecs_tabla.Rows[1]["o01"] = dt_sum.Rows[0]["o01"];
                     db_mentecs_tabla.Rows[2]["o01"] = dt_sum.Rows[1]["o01"];
@@ -969,10 +980,7 @@ namespace fs12_kliens.Ellenorzes
                         pintkod, plapkod, false) + ") and s_id in (1,2,4,6) ";
                     parancs += "GROUP BY s_id  ORDER BY s_id";
                     dt_sum = db.ListaStrSql(parancs);
-                    if (dt_sum.Rows.Count == 0)
-                    {
-                        DataTableNullazo(2, 2, 0, 3, ref dt_sum);
-                    }
+                    DataTableHianyzoSorok(new int[] { 1, 2, 4, 6 }, ref dt_sum);
                     db_mentecs_tabla.Rows[0]["o02"] = dt_sum.Rows[3]["o02"];
                     db_mentecs_tabla.Rows[1]["o02"] = dt_sum.Rows[0]["o02"];
                     db_mentecs_tabla.Rows[2]["o02"] = dt_sum.Rows[1]["o02"];
@@ -1004,6 +1012,10 @@ namespace fs12_kliens.Ellenorzes
                     parancs += " WHERE (([a03t15].[s_id]=1) and ([a03t15].[int_id]="
                         + pintkod.ToString() + ") AND ([a03t15].[l_id]=" + plapkod.ToString() + "))";
                     dt_sum = db.ListaStrSql(parancs);
+                    if (dt_sum.Rows.Count == 0)
+                    {
+                        DataTableNullazo(16, 17, 0, 0, ref dt_sum);
+                    }
                     db_mentecs_tabla.Rows[11]["o01"] = dt_sum.Rows[0]["o16"]; db_mentecs_tabla.Rows[11]["o02"] = dt_sum.Rows[0]["o17"];
 
                     parancs = "SELECT [a03t15].[o16]";
@@ -1011,6 +1023,10 @@ namespace fs12_kliens.Ellenorzes
                     parancs += " WHERE (([a03t15].[s_id]=2) and ([a03t15].[int_id]="
                         + pintkod.ToString() + ") AND ([a03t15].[l_id]=" + plapkod.ToString() + "))";
                     dt_sum = db.ListaStrSql(parancs);
+                    if (dt_sum.Rows.Count == 0)
+                    {
+                        DataTableNullazo(16, 16, 0, 0, ref dt_sum);
+                    }
                     db_mentecs_tabla.Rows[11]["o03"] = dt_sum.Rows[0]["o16"];
                     break;
                 case "a03t27":
@@ -1018,6 +1034,7 @@ namespace fs12_kliens.Ellenorzes
                     parancs += " WHERE l_id In (" + plapkod.ToString() + ") and s_id in (1,2,4,6) ";
                     parancs += "GROUP BY s_id  ORDER BY s_id";
                     dt_sum = db.ListaStrSql(parancs);
+                    DataTableHianyzoSorok(new int[] { 1, 2, 4, 6 }, ref dt_sum);
                     db_mentecs_tabla.Rows[0]["o01"] = dt_sum.Rows[3]["o01"];
                     db_mentecs_tabla.Rows[1]["o01"] = dt_sum.Rows[0]["o01"];
                     db_mentecs_tabla.Rows[2]["o01"] = dt_sum.Rows[1]["o01"];
@@ -1027,6 +1044,7 @@ namespace fs12_kliens.Ellenorzes
                     parancs += " WHERE l_id In (" + plapkod.ToString() + ") and s_id in (1,2,4,6) ";
                     parancs += "GROUP BY s_id  ORDER BY s_id";
                     dt_sum = db.ListaStrSql(parancs);
+                    DataTableHianyzoSorok(new int[] { 1, 2, 4, 6 }, ref dt_sum);
                     db_mentecs_tabla.Rows[0]["o02"] = dt_sum.Rows[3]["o02"];
                     db_mentecs_tabla.Rows[1]["o02"] = dt_sum.Rows[0]["o02"];
                     db_mentecs_tabla.Rows[2]["o02"] = dt_sum.Rows[1]["o02"];
@@ -1050,7 +1068,7 @@ namespace fs12_kliens.Ellenorzes
                     dt_sum = db.ListaStrSql(parancs);
                     if (dt_sum.Rows.Count <= 1)
                     {
-                        DataTableNullazo(1, 38, 1, 8, ref dt_sum);
+                        DataTableNullazo(9, 38, 1, 8, ref dt_sum);
                     }
                     DataTableMasolo(9, 38, 1, 0, ref db_mentecs_tabla, ref dt_sum);
                     DataTableMasolo(9, 38, 2, 1, ref db_mentecs_tabla, ref dt_sum);
@@ -1695,7 +1713,7 @@ namespace fs12_kliens.Ellenorzes
         /// <param name="tablaNev">Tablanév</param>
         /// <param name="pdt_Adat">a tábla adatai</param>
         /// <param name="oszlopCalc">false esetén csak az OszlopCalc=false képleteket számolja</param>
-        /// <returns>Számolt mezőket tartalmazó tábla</returns>
+        /// <returns>Számolt mezőket tartalmazó tábla, hiba esetén null</returns>
         public static DataTable UrlapCalcMezok(int intkod, int lapkod, string tablaNev, DataTable pdt_Adat, bool oszlopCalc)
         {
             DB db = new DB();
@@ -1778,6 +1796,7 @@ namespace fs12_kliens.Ellenorzes
             catch (Exception hiba)
             {
                 Uzen.Hiba(hiba.Message);
+                dt_Adat = null;
             }
             // Munka táblába írás
             return dt_Adat;
