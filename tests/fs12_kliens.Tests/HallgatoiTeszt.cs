@@ -144,6 +144,19 @@ namespace fs12_kliens.Tests
 		}
 
 		[Fact]
+		public void Import_a_nem_megnyithato_fajlt_nem_jelzi_sikeresnek()
+		{
+			RegiHallgato();
+			string fajl = Path.Combine(Path.GetTempPath(), "hallgatoi_" + Guid.NewGuid().ToString("N") + ".mdb");
+			File.WriteAllText(fajl, "nem adatbázis");
+			string hibak;
+			List<string> uzenetek = Import(fajl, out hibak);
+			Assert.DoesNotContain("Az importálás sikeresen befejeződött.", uzenetek);
+			Assert.NotNull(hibak);
+			Assert.Equal("99", Sorok("SELECT HallgID FROM Hallgatok"));
+		}
+
+		[Fact]
 		public void Szakok_osszesitese_a04t01_szakonkent_szakparral_es_a04t03_osszesito_sorral()
 		{
 			Teszt.UjAdatbazis();
@@ -171,6 +184,22 @@ namespace fs12_kliens.Tests
 			Assert.Empty(uzenetek);
 			Assert.Equal("1,1,1,7001,7,-1,0,2,1,0,1,0,1,1,1;2,2,1,7001,7,-1,0,1,1,1,1,1,0,0,2;3,3,2,7003,7,-1,1,1,1,1,1,0,1,0,2",
 				Sorok("SELECT s_id, o01, o02, o03, o04, o05, o06, o07, o08, o09, o11, o12, o13, o15, sorparID FROM a04t13 WHERE l_id=5 ORDER BY s_id"));
+		}
+
+		[Fact]
+		public void Egy_adatlap_frissitese_a_tobbi_adatlap_sorait_nem_tolti_be_ujra()
+		{
+			Teszt.UjAdatbazis();
+			string doktori = "tud_AgKod,tud_Finanszirozas,tud_Evfolyam,tud_Belepes,tud_UtolsoEves,IdegenNyelv1";
+			Sql(PrgParameterek.AdatbazisFajl, "INSERT INTO sta4tag (int_id, l_id, kapcs1, a04g01c01, a04g01c02, a04g02c01) VALUES (10510000, 6, 3, 2, 10510002, 3);"
+				+ Hallgato(1, 2, 703, doktori, "5001,3,1,1,0,1") + Hallgato(2, 2, 703, doktori, "5001,3,1,1,0,1") + "UPDATE Hallgatok SET TagozatAzon=3 WHERE HallgID=2;");
+			string sorok = "SELECT (SELECT count(*) FROM a04t02 WHERE l_id=6), (SELECT count(*) FROM a04t03 WHERE l_id=6), (SELECT count(*) FROM a04t10 WHERE l_id=6),"
+				+ " (SELECT count(*) FROM a04t40 WHERE l_id=6), (SELECT count(*) FROM a04t41 WHERE l_id=6), (SELECT count(*) FROM a04t02 WHERE l_id=4)";
+			Assert.Empty(Teszt.Futtat(delegate { Teszt.Menubol("Szakok összesítése (a04t01, a04t02, a04t03, a04t10, a04t40, a04t41)"); }));
+			Assert.Equal("1,1,1,1,1,1", Sorok(sorok));
+
+			Assert.Empty(Teszt.Futtat(delegate { new HallgatoiOssz().HallgOsszesites(IntId, 4, string.Empty, true); }));
+			Assert.Equal("1,1,1,1,1,1", Sorok(sorok));
 		}
 	}
 }

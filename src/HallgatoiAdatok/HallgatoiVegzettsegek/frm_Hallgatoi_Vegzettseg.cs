@@ -1074,6 +1074,11 @@ namespace fs12_kliens.HallgatoiAdatok
 
         private void frm_Hallgatoi_Vegzettseg_Load(object sender, System.EventArgs e)
         {
+            if (_adatok == null || _adatok.Rows.Count == 0)
+            {
+                this.Close();
+                return;
+            }
             try
             {
                 Intezmeny intez = new Intezmeny(Altalanos.Konv_int(_adatok.Rows[0]["KepzHelyAzon"]));
@@ -1230,6 +1235,7 @@ namespace fs12_kliens.HallgatoiAdatok
                 }
                 ProgramTipusBeallit_Vegz1(SzakValaszto.Szak);
             }
+            SzakValaszto.Dispose();
         }
 
         private void btn_Vegz2_Click(object sender, System.EventArgs e)
@@ -1252,6 +1258,7 @@ namespace fs12_kliens.HallgatoiAdatok
                 }
                 ProgramTipusBeallit_Vegz2(SzakValaszto.Szak);
             }
+            SzakValaszto.Dispose();
         }
 
         private void btn_Vegz1_Urit_Click(object sender, System.EventArgs e)
@@ -1314,6 +1321,7 @@ namespace fs12_kliens.HallgatoiAdatok
             {
                 _adatok.Rows[0]["vegz1_TagozatAzon"] = _tagozat1.TipusKod = Tipus.Azonosito;
             }
+            Tipus.Dispose();
         }
 
         private void btn_Tagozat2_Click(object sender, System.EventArgs e)
@@ -1325,6 +1333,7 @@ namespace fs12_kliens.HallgatoiAdatok
             {
                 _adatok.Rows[0]["vegz2_TagozatAzon"] = _tagozat2.TipusKod = Tipus.Azonosito;
             }
+            Tipus.Dispose();
         }
 
         private void btn_Tagozat1_Urit_Click(object sender, System.EventArgs e)

@@ -240,14 +240,18 @@ namespace fs12_kliens.HallgatoiAdatok
             DataTable adat;
             string sql;
             int id = 0;
+            int rekordSzam = 0;
+            string sqlWhere = "";
+            if (lapkod > 0) sqlWhere = " WHERE l_id=" + lapkod.ToString();
             if (!TablaUrit("a04t02", db))
             {
-                adat = db.ListaStrSql("SELECT * FROM ne_Hallgatoi_a04t02");
+                adat = db.ListaStrSql("SELECT * FROM ne_Hallgatoi_a04t02" + sqlWhere);
                 foreach (DataRow r in adat.Rows)
                 {
+                    rekordSzam++;
                     id = UjSorID("a04t02", db, Convert.ToInt32(r["l_id"]));
                     folyParam.TablaNev =
-                        "a04t02 (" + id.ToString() + "/" +
+                        "a04t02 (" + rekordSzam.ToString() + "/" +
                         adat.Rows.Count.ToString() + ")";
                     sql = "INSERT INTO a04t02 (int_id,l_id,s_id,o01,o02,o03,o04,o05,o06,o07,";
                     sql += "o08,o09,o10,o11,o12,o13,o14) VALUES (";
@@ -278,14 +282,18 @@ namespace fs12_kliens.HallgatoiAdatok
             DataTable adat;
             string sql;
             int id = 0;
+            int rekordSzam = 0;
+            string sqlWhere = "";
+            if (lapkod > 0) sqlWhere = " WHERE l_id=" + lapkod.ToString();
             if (!TablaUrit("a04t03", db))
             {
-                adat = db.ListaStrSql("SELECT * FROM ne_Hallgatoi_a04t03");
+                adat = db.ListaStrSql("SELECT * FROM ne_Hallgatoi_a04t03" + sqlWhere);
                 foreach (DataRow r in adat.Rows)
                 {
+                    rekordSzam++;
                     id = UjSorID("a04t03", db, Convert.ToInt32(r["l_id"]));
                     folyParam.TablaNev =
-                        "a04t03 (" + id.ToString() + "/" +
+                        "a04t03 (" + rekordSzam.ToString() + "/" +
                         adat.Rows.Count.ToString() + ")";
                     sql = "INSERT INTO a04t03 (int_id,l_id,s_id,o01,o02,o03,o04,o05,o06,o07,";
                     sql += "o08,o09,o10,o11,o12,o13,o14,o15,o16,o17,o18,o19,o20,o21) VALUES (";
@@ -325,14 +333,18 @@ namespace fs12_kliens.HallgatoiAdatok
             DataTable adat;
             string sql;
             int id = 0;
+            int rekordSzam = 0;
+            string sqlWhere = "";
+            if (lapkod > 0) sqlWhere = " WHERE l_id=" + lapkod.ToString();
             if (!TablaUrit("a04t10", db))
             {
-                adat = db.ListaStrSql("SELECT * FROM ne_Hallgatoi_a04t10");
+                adat = db.ListaStrSql("SELECT * FROM ne_Hallgatoi_a04t10" + sqlWhere);
                 foreach (DataRow r in adat.Rows)
                 {
+                    rekordSzam++;
                     id = UjSorID("a04t10", db, Convert.ToInt32(r["l_id"]));
                     folyParam.TablaNev =
-                        "a04t10 (" + id.ToString() + "/" +
+                        "a04t10 (" + rekordSzam.ToString() + "/" +
                         adat.Rows.Count.ToString() + ")";
                     sql = "INSERT INTO a04t10 (int_id,l_id,s_id,o01,o02,o03,o04,o05) VALUES (";
                     sql = sql + intkod.ToString() + ",";
@@ -431,14 +443,18 @@ namespace fs12_kliens.HallgatoiAdatok
             DataTable adat;
             string sql;
             int id = 0;
+            int rekordSzam = 0;
+            string sqlWhere = "";
+            if (lapkod > 0) sqlWhere = " WHERE l_id=" + lapkod.ToString();
             if (!TablaUrit("a04t40", db))
             {
-                adat = db.ListaStrSql("SELECT * FROM ne_Hallgatoi_a04t40");
+                adat = db.ListaStrSql("SELECT * FROM ne_Hallgatoi_a04t40" + sqlWhere);
                 foreach (DataRow r in adat.Rows)
                 {
+                    rekordSzam++;
                     id = UjSorID("a04t40", db, Convert.ToInt32(r["l_id"]));
                     folyParam.TablaNev =
-                        "a04t40 (" + id.ToString() + "/" +
+                        "a04t40 (" + rekordSzam.ToString() + "/" +
                         adat.Rows.Count.ToString() + ")";
                     sql = "INSERT INTO a04t40 (int_id,l_id,s_id,o01,o02,o03,o04,o05,o06,o07,";
                     sql += "o08,o09,o10,o11,o12) VALUES (";
@@ -468,15 +484,19 @@ namespace fs12_kliens.HallgatoiAdatok
             DataTable adat;
             string sql;
             int id = 0;
+            int rekordSzam = 0;
+            string sqlWhere = "";
+            if (lapkod > 0) sqlWhere = " WHERE l_id=" + lapkod.ToString();
             if (!TablaUrit("a04t41", db))
             {
                 adat =
-                    db.ListaStrSql("SELECT * FROM ne_Hallgatoi_a04t41");
+                    db.ListaStrSql("SELECT * FROM ne_Hallgatoi_a04t41" + sqlWhere);
                 foreach (DataRow r in adat.Rows)
                 {
+                    rekordSzam++;
                     id = UjSorID("a04t41", db,Convert.ToInt32(r["l_id"]));
                     folyParam.TablaNev =
-                        "a04t41 (" + id.ToString() + "/" +
+                        "a04t41 (" + rekordSzam.ToString() + "/" +
                         adat.Rows.Count.ToString() + ")";
                     sql = "INSERT INTO a04t41 (int_id,l_id,s_id,o01,o02,o03,o04,o05,o06,o07,";
                     sql += "o08,o09,o10,o11,o12) VALUES (";

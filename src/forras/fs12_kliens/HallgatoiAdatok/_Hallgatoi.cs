@@ -31,7 +31,7 @@ namespace fs12_kliens.HallgatoiAdatok
         private TblFolyamatParameterek folyParam = new TblFolyamatParameterek("", "", "-");
 
         /// <summary>
-        /// A hallgatói adatok ellenőrzése során talált hibák szövege.
+        /// A hallgatói adatok ellenőrzése során talált hibák, illetve a műveletet megszakító hiba szövege.
         /// </summary>
         private string hibaUzenet = String.Empty;
 
@@ -147,44 +147,48 @@ namespace fs12_kliens.HallgatoiAdatok
 
             FolyParam.TablaNev = celTablaNev;
             db.OpenConn();
-
-            //Kiürítjük a céltáblát
-            sql = "DELETE FROM " + celTablaNev;
-            db.FuttatStrSql(sql, true);
-
-            if (dbHallg != null)
+            try
             {
-                dt = dbHallg.ListaStrSql("SELECT * FROM " + forrasTablaNev);
-            }
-            else
-            {
-                dt = db.ListaStrSql("SELECT * FROM " + forrasTablaNev);
-            }
+                //Kiürítjük a céltáblát
+                sql = "DELETE FROM " + celTablaNev;
+                db.FuttatStrSql(sql, true);
 
-            foreach (DataRow row in dt.Rows)
-            {
-                pl.Clear();
-
-                sorSzamlalo++;
-
-                foreach (DataColumn column in dt.Columns)
+                if (dbHallg != null)
                 {
-                    if (column.DataType == System.Type.GetType("System.String"))
-                    {
-                        pl.Add("p" + column.ColumnName, Altalanos.Konv_string(row[column.ColumnName]));
-                    }
-                    else
-                    {
-                        pl.Add("p" + column.ColumnName, Altalanos.Konv_int(row[column.ColumnName]));
-                    }
+                    dt = dbHallg.ListaStrSql("SELECT * FROM " + forrasTablaNev);
+                }
+                else
+                {
+                    dt = db.ListaStrSql("SELECT * FROM " + forrasTablaNev);
                 }
 
-                FolyParam.LapSorszam = sorSzamlalo.ToString() + "/" + dt.Rows.Count.ToString();
+                foreach (DataRow row in dt.Rows)
+                {
+                    pl.Clear();
 
-                db.Futtat("ne_" + celTablaNev + "_Import", pl, true);
+                    sorSzamlalo++;
+
+                    foreach (DataColumn column in dt.Columns)
+                    {
+                        if (column.DataType == System.Type.GetType("System.String"))
+                        {
+                            pl.Add("p" + column.ColumnName, Altalanos.Konv_string(row[column.ColumnName]));
+                        }
+                        else
+                        {
+                            pl.Add("p" + column.ColumnName, Altalanos.Konv_int(row[column.ColumnName]));
+                        }
+                    }
+
+                    FolyParam.LapSorszam = sorSzamlalo.ToString() + "/" + dt.Rows.Count.ToString();
+
+                    db.Futtat("ne_" + celTablaNev + "_Import", pl, true);
+                }
             }
-
-            db.CloseConn();
+            finally
+            {
+                db.CloseConn();
+            }
         }
 
         public TblFolyamatParameterek FolyParam
@@ -515,6 +519,7 @@ namespace fs12_kliens.HallgatoiAdatok
             catch (Exception ex)
             {
                 Uzen.Hiba(ex.Message);
+                hibaUzenet = ex.Message;
             }
             finally
             {
