@@ -137,14 +137,17 @@ namespace fs12_kliens.Tests
 		{
 			Teszt.UjAdatbazis();
 			new DB().FuttatStrSql("INSERT INTO a04t01 (int_id, l_id, s_id, sorparID, o02, o03, o05, o06, o07, o09, o15) VALUES (" + IntId + ", " + LId + ", 1, 1, 1, 1, 3001, 't', 3, 5, 5)");
-			bool ujBelepo = true;
+			bool ujBelepo = true, sorparValthato = true;
 			object[] szinek = null;
 			A04Teszt.Megnyit("a04t01", 1, delegate (Form f)
 			{
 				ujBelepo = Vez(f, "tbx_s1o16").Enabled;
+				// Módosításkor a sorok száma nem változhat: a mentés csak a meglévő sorokat írja
+				sorparValthato = Vez(f, "rdb_1sorvan").Enabled || Vez(f, "rdb_2sorvan").Enabled;
 				szinek = new object[] { Vez(f, "tbx_s1o16").BackColor, Vez(f, "tbx_s1o21").BackColor, Vez(f, "tbx_s1o17").BackColor };
 			});
 			Assert.False(ujBelepo);
+			Assert.False(sorparValthato);
 			Assert.Equal(new object[] { PrgParameterek.Szin_CellaTiltott, PrgParameterek.Szin_CellaTiltott, PrgParameterek.Szin_CellaHatter }, szinek);
 		}
 
