@@ -46,9 +46,9 @@ namespace fs12_kliens.Ellenorzes
             }
             else
             {
-                System.Globalization.CultureInfo ci_ujjo = (System.Globalization.CultureInfo)System.Threading.Thread.CurrentThread.CurrentCulture.Clone();
-                ci_ujjo.NumberFormat.NumberDecimalSeparator = ".";
-                System.Threading.Thread.CurrentThread.CurrentCulture = ci_ujjo;        
+                System.Globalization.CultureInfo ci_uj = (System.Globalization.CultureInfo)System.Threading.Thread.CurrentThread.CurrentCulture.Clone();
+                ci_uj.NumberFormat.NumberDecimalSeparator = ".";
+                System.Threading.Thread.CurrentThread.CurrentCulture = ci_uj;        
             }
         }
 
@@ -192,11 +192,11 @@ namespace fs12_kliens.Ellenorzes
                 sqlstr = "SELECT int_id,l_id,s_id "+oszlopok +" FROM " + ptablaNev + 
                     " WHERE int_id ="+pintkod.ToString()+
                     " and l_id="+plapkod.ToString()+" order by s_id";
-                System.Data.DataTable db_mentecs_tabla = db.ListaStrSql(sqlstr);
+                System.Data.DataTable db_mentendo_tabla = db.ListaStrSql(sqlstr);
 
-                db_mentecs_tabla = UrlapCalcMezok(pintkod, plapkod, tablaNev, db_mentecs_tabla, true);
-                if (db_mentecs_tabla != null)
-                    db.AdatMentes(sqlstr, db_mentecs_tabla);
+                db_mentendo_tabla = UrlapCalcMezok(pintkod, plapkod, tablaNev, db_mentendo_tabla, true);
+                if (db_mentendo_tabla != null)
+                    db.AdatMentes(sqlstr, db_mentendo_tabla);
                 this.folyParam.TablaNev = string.Empty;
             }
         }
@@ -217,14 +217,14 @@ namespace fs12_kliens.Ellenorzes
 
             this.folyParam.LapSorszam = this.lapkod.ToString();
 
-            int lapSzam = AdatlapMuveletek.AdatLapTipusSzam(lapkod);
-            string l_ssz = " WHERE LapTipKod=" + lapSzam.ToString();
+            int lapTipKod = AdatlapMuveletek.AdatLapTipusSzam(lapkod);
+            string feltetel = " WHERE LapTipKod=" + lapTipKod.ToString();
             if (tablaNev != string.Empty)
-                l_ssz += " and TablaNev='" + tablaNev.Replace("'", "''") + "'";
+                feltetel += " and TablaNev='" + tablaNev.Replace("'", "''") + "'";
 
             string parancs = "SELECT TablaNev,SQLForras,SQLCel,OsszSorrend,CsereGyerekLapKod FROM def_OsszesitoMezok "
-                + l_ssz + " order by TablaSorrend,OsszSorrend";
-            string cel_uzen = "";
+                + feltetel + " order by TablaSorrend,OsszSorrend";
+            string cel_parancs = "";
             // Cél mezők lekérdezése az adatbázisból
             DataTable db_qr = db.ListaStrSql(parancs);
             foreach (DataRow q_row in db_qr.Rows)
@@ -234,8 +234,8 @@ namespace fs12_kliens.Ellenorzes
 
                 parancs = q_row["SQLForras"].ToString().Replace(int_id_, intkod.ToString());
                 parancs = parancs.Replace(l_id_.ToString(), lapkod.ToString());
-                cel_uzen = q_row["SQLCel"].ToString().Replace(int_id_, intkod.ToString());
-                cel_uzen = cel_uzen.Replace(l_id_, lapkod.ToString());
+                cel_parancs = q_row["SQLCel"].ToString().Replace(int_id_, intkod.ToString());
+                cel_parancs = cel_parancs.Replace(l_id_, lapkod.ToString());
 
                 if ((bool)q_row["CsereGyerekLapKod"])
                 {
@@ -243,14 +243,14 @@ namespace fs12_kliens.Ellenorzes
                 }
 
                 DataTable tabla_adat = db.ListaStrSql(parancs);
-                if (cel_uzen != string.Empty)
+                if (cel_parancs != string.Empty)
                 {
-                    DataTable mentendo_tabla = db.ListaStrSql(cel_uzen);
+                    DataTable mentendo_tabla = db.ListaStrSql(cel_parancs);
                     for (int i = 0; i < tabla_adat.Rows.Count; i++)
                     {
                         mentendo_tabla.Rows[i].ItemArray = tabla_adat.Rows[i].ItemArray;
                     }
-                    db.AdatMentes(cel_uzen, mentendo_tabla);
+                    db.AdatMentes(cel_parancs, mentendo_tabla);
                 }
             }
             this.folyParam.TablaNev = string.Empty;
@@ -775,16 +775,16 @@ namespace fs12_kliens.Ellenorzes
             parancs += " (sta4tag.int_id=" + intkod.ToString() + ") AND (sta4tag.l_id In (" + gyereklapIDk + ") ) AND ";
             parancs += " (sta4tag.a04g02c01=" + p_a04g02c01 + ") GROUP BY Szakok.KepzesSzint) as t on t.KepzesSzint= KepzesSzintek.RovNev";
             parancs += " where KepzesSzintek.TablaOszlopKod>0 And\tKepzesSzintek.TablaOszlopKod<8 ORDER BY KepzesSzintek.TablaOszlopKod";
-            int j_id = 0;
+            int oszlopKod = 0;
 
             dt_sum = db.ListaStrSql(parancs);
-            j_id = 0;
+            oszlopKod = 0;
             for (int e = 0; e < dt_sum.Rows.Count; e++)
             {
-                j_id = (int)dt_sum.Rows[e]["TablaOszlopKod"];
+                oszlopKod = (int)dt_sum.Rows[e]["TablaOszlopKod"];
                 for (int q = 1; q <= 7; q++)
                 {
-                    dt_tabla.Rows[q - 1 + kezdoSor]["o" + j_id.ToString("00")] = dt_sum.Rows[e]["s" + q.ToString()];
+                    dt_tabla.Rows[q - 1 + kezdoSor]["o" + oszlopKod.ToString("00")] = dt_sum.Rows[e]["s" + q.ToString()];
                 }
             }
             #endregion
@@ -814,16 +814,16 @@ namespace fs12_kliens.Ellenorzes
             parancs += " WHERE (sta4tag.int_id=" + intkod.ToString() + ") AND (sta4tag.l_id In (" + gyereklapIDk + ") ) AND ";
             parancs += " (sta4tag.a04g02c01=" + p_a04g02c01 + ") GROUP BY a04t02.o02) as t on t.o02= PHDfinanszirozasModok.Azonosito";
             parancs += " where PHDfinanszirozasModok.Azonosito>0  ORDER BY PHDfinanszirozasModok.calc_a01t54";
-            int j_id = 0;
+            int osszeg = 0;
 
             dt_sum = db.ListaStrSql(parancs);
-            j_id = 0;
+            osszeg = 0;
             for (int e = 0; e < dt_sum.Rows.Count; e++)
             {
                 dt_tabla.Rows[e + kezdoSor + 1]["o08"] = dt_sum.Rows[e]["o07"];
-                j_id += Altalanos.Konv_int(dt_sum.Rows[e]["o07"]);
+                osszeg += Altalanos.Konv_int(dt_sum.Rows[e]["o07"]);
             }
-            dt_tabla.Rows[kezdoSor]["o08"] = j_id;
+            dt_tabla.Rows[kezdoSor]["o08"] = osszeg;
 
 
             #endregion 
@@ -902,19 +902,19 @@ namespace fs12_kliens.Ellenorzes
             }
             // Adott tábla tartalmának feltöltése
             string parancs_alap = "select * from " + ptablaNev + " where int_id=" + pintkod.ToString() + " and l_id=" + plapkod.ToString() + " order by s_id";
-            System.Data.DataTable db_mentecs_tabla = db.ListaStrSql(parancs_alap);
+            System.Data.DataTable db_mentendo_tabla = db.ListaStrSql(parancs_alap);
             DataTable dt_sum = null;
 
             // Alap összesítő táblák
             string parancs = "";
             string s = "a01t24,a02t22,a03t26";
             if (s.IndexOf(ptablaNev) >= 0)
-                AlapOsszesitoTabla(ref db_mentecs_tabla, ref db, ptablaNev, parancs_alap);
+                AlapOsszesitoTabla(ref db_mentendo_tabla, ref db, ptablaNev, parancs_alap);
 
             //-- A finanszírozás szerinti összesítők kitöltése 
             s = "a01t54,a02t55,a03t56";
             if (s.IndexOf(ptablaNev) >= 0)
-                FinanszirozasOsszesitoTabla(ref db_mentecs_tabla, ref db, ptablaNev, parancs_alap);
+                FinanszirozasOsszesitoTabla(ref db_mentendo_tabla, ref db, ptablaNev, parancs_alap);
 
             switch (ptablaNev)
             {
@@ -926,10 +926,10 @@ namespace fs12_kliens.Ellenorzes
                     parancs += "GROUP BY s_id  ORDER BY s_id";
                     dt_sum = db.ListaStrSql(parancs);
                     DataTableHianyzoSorok(new int[] { 1, 2, 4, 6 }, ref dt_sum);
-                    db_mentecs_tabla.Rows[0]["o01"] = dt_sum.Rows[3]["o01"];
-                    db_mentecs_tabla.Rows[1]["o01"] = dt_sum.Rows[0]["o01"];
-                    db_mentecs_tabla.Rows[2]["o01"] = dt_sum.Rows[1]["o01"];
-                    db_mentecs_tabla.Rows[3]["o01"] = dt_sum.Rows[2]["o01"];
+                    db_mentendo_tabla.Rows[0]["o01"] = dt_sum.Rows[3]["o01"];
+                    db_mentendo_tabla.Rows[1]["o01"] = dt_sum.Rows[0]["o01"];
+                    db_mentendo_tabla.Rows[2]["o01"] = dt_sum.Rows[1]["o01"];
+                    db_mentendo_tabla.Rows[3]["o01"] = dt_sum.Rows[2]["o01"];
 
                     parancs = "SELECT s_id, Sum(o06) AS o02 FROM a03t39 ";
                     parancs += " WHERE l_id In (" +
@@ -938,10 +938,10 @@ namespace fs12_kliens.Ellenorzes
                     parancs += "GROUP BY s_id  ORDER BY s_id";
                     dt_sum = db.ListaStrSql(parancs);
                     DataTableHianyzoSorok(new int[] { 1, 2, 4, 6 }, ref dt_sum);
-                    db_mentecs_tabla.Rows[0]["o02"] = dt_sum.Rows[3]["o02"];
-                    db_mentecs_tabla.Rows[1]["o02"] = dt_sum.Rows[0]["o02"];
-                    db_mentecs_tabla.Rows[2]["o02"] = dt_sum.Rows[1]["o02"];
-                    db_mentecs_tabla.Rows[3]["o02"] = dt_sum.Rows[2]["o02"];
+                    db_mentendo_tabla.Rows[0]["o02"] = dt_sum.Rows[3]["o02"];
+                    db_mentendo_tabla.Rows[1]["o02"] = dt_sum.Rows[0]["o02"];
+                    db_mentendo_tabla.Rows[2]["o02"] = dt_sum.Rows[1]["o02"];
+                    db_mentendo_tabla.Rows[3]["o02"] = dt_sum.Rows[2]["o02"];
                     break;
                 case "a01t34":
                     parancs = "SELECT sum(o01) as o01,sum(o02) as o02, sum(o03) as o03, sum(o04) as o04, sum(o05) as o05, sum(o06) as o06 ";
@@ -953,12 +953,12 @@ namespace fs12_kliens.Ellenorzes
                     {
                         DataTableNullazo(1, 6, 0, 0, ref dt_sum);
                     }
-                    db_mentecs_tabla.Rows[0]["o01"] = dt_sum.Rows[0]["o01"];
-                    db_mentecs_tabla.Rows[0]["o02"] = dt_sum.Rows[0]["o02"];
-                    db_mentecs_tabla.Rows[0]["o03"] = dt_sum.Rows[0]["o03"];
-                    db_mentecs_tabla.Rows[0]["o04"] = dt_sum.Rows[0]["o04"];
-                    db_mentecs_tabla.Rows[0]["o05"] = dt_sum.Rows[0]["o05"];
-                    db_mentecs_tabla.Rows[0]["o06"] = dt_sum.Rows[0]["o06"];
+                    db_mentendo_tabla.Rows[0]["o01"] = dt_sum.Rows[0]["o01"];
+                    db_mentendo_tabla.Rows[0]["o02"] = dt_sum.Rows[0]["o02"];
+                    db_mentendo_tabla.Rows[0]["o03"] = dt_sum.Rows[0]["o03"];
+                    db_mentendo_tabla.Rows[0]["o04"] = dt_sum.Rows[0]["o04"];
+                    db_mentendo_tabla.Rows[0]["o05"] = dt_sum.Rows[0]["o05"];
+                    db_mentendo_tabla.Rows[0]["o06"] = dt_sum.Rows[0]["o06"];
 
                     break;
                 case "a02t23":
@@ -969,10 +969,10 @@ namespace fs12_kliens.Ellenorzes
                     parancs += "GROUP BY s_id  ORDER BY s_id";
                     dt_sum = db.ListaStrSql(parancs);
                     DataTableHianyzoSorok(new int[] { 1, 2, 4, 6 }, ref dt_sum);
-                    db_mentecs_tabla.Rows[0]["o01"] = dt_sum.Rows[3]["o01"];
-                    db_mentecs_tabla.Rows[1]["o01"] = dt_sum.Rows[0]["o01"];
-                    db_mentecs_tabla.Rows[2]["o01"] = dt_sum.Rows[1]["o01"];
-                    db_mentecs_tabla.Rows[3]["o01"] = dt_sum.Rows[2]["o01"];
+                    db_mentendo_tabla.Rows[0]["o01"] = dt_sum.Rows[3]["o01"];
+                    db_mentendo_tabla.Rows[1]["o01"] = dt_sum.Rows[0]["o01"];
+                    db_mentendo_tabla.Rows[2]["o01"] = dt_sum.Rows[1]["o01"];
+                    db_mentendo_tabla.Rows[3]["o01"] = dt_sum.Rows[2]["o01"];
 
                     parancs = "SELECT s_id, Sum(o06) AS o02 FROM a03t39 ";
                     parancs += " WHERE l_id In (" +
@@ -981,10 +981,10 @@ namespace fs12_kliens.Ellenorzes
                     parancs += "GROUP BY s_id  ORDER BY s_id";
                     dt_sum = db.ListaStrSql(parancs);
                     DataTableHianyzoSorok(new int[] { 1, 2, 4, 6 }, ref dt_sum);
-                    db_mentecs_tabla.Rows[0]["o02"] = dt_sum.Rows[3]["o02"];
-                    db_mentecs_tabla.Rows[1]["o02"] = dt_sum.Rows[0]["o02"];
-                    db_mentecs_tabla.Rows[2]["o02"] = dt_sum.Rows[1]["o02"];
-                    db_mentecs_tabla.Rows[3]["o02"] = dt_sum.Rows[2]["o02"];
+                    db_mentendo_tabla.Rows[0]["o02"] = dt_sum.Rows[3]["o02"];
+                    db_mentendo_tabla.Rows[1]["o02"] = dt_sum.Rows[0]["o02"];
+                    db_mentendo_tabla.Rows[2]["o02"] = dt_sum.Rows[1]["o02"];
+                    db_mentendo_tabla.Rows[3]["o02"] = dt_sum.Rows[2]["o02"];
                     break;
                 case "a02t36":
                     parancs = "SELECT sum(o01) as o01,sum(o02) as o02, sum(o03) as o03, sum(o04) as o04, sum(o05) as o05, sum(o06) as o06 ";
@@ -999,12 +999,12 @@ namespace fs12_kliens.Ellenorzes
                     {
                         DataTableNullazo(1, 6, 0, 0, ref dt_sum);
                     }
-                    db_mentecs_tabla.Rows[0]["o01"] = dt_sum.Rows[0]["o01"];
-                    db_mentecs_tabla.Rows[0]["o02"] = dt_sum.Rows[0]["o02"];
-                    db_mentecs_tabla.Rows[0]["o03"] = dt_sum.Rows[0]["o03"];
-                    db_mentecs_tabla.Rows[0]["o04"] = dt_sum.Rows[0]["o04"];
-                    db_mentecs_tabla.Rows[0]["o05"] = dt_sum.Rows[0]["o05"];
-                    db_mentecs_tabla.Rows[0]["o06"] = dt_sum.Rows[0]["o06"];
+                    db_mentendo_tabla.Rows[0]["o01"] = dt_sum.Rows[0]["o01"];
+                    db_mentendo_tabla.Rows[0]["o02"] = dt_sum.Rows[0]["o02"];
+                    db_mentendo_tabla.Rows[0]["o03"] = dt_sum.Rows[0]["o03"];
+                    db_mentendo_tabla.Rows[0]["o04"] = dt_sum.Rows[0]["o04"];
+                    db_mentendo_tabla.Rows[0]["o05"] = dt_sum.Rows[0]["o05"];
+                    db_mentendo_tabla.Rows[0]["o06"] = dt_sum.Rows[0]["o06"];
                     break;
                 case "a03t18":
                     parancs = "SELECT [a03t15].[o16], [a03t15].[o17]";
@@ -1016,7 +1016,7 @@ namespace fs12_kliens.Ellenorzes
                     {
                         DataTableNullazo(16, 17, 0, 0, ref dt_sum);
                     }
-                    db_mentecs_tabla.Rows[11]["o01"] = dt_sum.Rows[0]["o16"]; db_mentecs_tabla.Rows[11]["o02"] = dt_sum.Rows[0]["o17"];
+                    db_mentendo_tabla.Rows[11]["o01"] = dt_sum.Rows[0]["o16"]; db_mentendo_tabla.Rows[11]["o02"] = dt_sum.Rows[0]["o17"];
 
                     parancs = "SELECT [a03t15].[o16]";
                     parancs += " FROM a03t15";
@@ -1027,7 +1027,7 @@ namespace fs12_kliens.Ellenorzes
                     {
                         DataTableNullazo(16, 16, 0, 0, ref dt_sum);
                     }
-                    db_mentecs_tabla.Rows[11]["o03"] = dt_sum.Rows[0]["o16"];
+                    db_mentendo_tabla.Rows[11]["o03"] = dt_sum.Rows[0]["o16"];
                     break;
                 case "a03t27":
                     parancs = "SELECT s_id, Sum(o16) AS o01 FROM a03t15 ";
@@ -1035,20 +1035,20 @@ namespace fs12_kliens.Ellenorzes
                     parancs += "GROUP BY s_id  ORDER BY s_id";
                     dt_sum = db.ListaStrSql(parancs);
                     DataTableHianyzoSorok(new int[] { 1, 2, 4, 6 }, ref dt_sum);
-                    db_mentecs_tabla.Rows[0]["o01"] = dt_sum.Rows[3]["o01"];
-                    db_mentecs_tabla.Rows[1]["o01"] = dt_sum.Rows[0]["o01"];
-                    db_mentecs_tabla.Rows[2]["o01"] = dt_sum.Rows[1]["o01"];
-                    db_mentecs_tabla.Rows[3]["o01"] = dt_sum.Rows[2]["o01"];
+                    db_mentendo_tabla.Rows[0]["o01"] = dt_sum.Rows[3]["o01"];
+                    db_mentendo_tabla.Rows[1]["o01"] = dt_sum.Rows[0]["o01"];
+                    db_mentendo_tabla.Rows[2]["o01"] = dt_sum.Rows[1]["o01"];
+                    db_mentendo_tabla.Rows[3]["o01"] = dt_sum.Rows[2]["o01"];
 
                     parancs = "SELECT s_id, Sum(o06) AS o02 FROM a03t39 ";
                     parancs += " WHERE l_id In (" + plapkod.ToString() + ") and s_id in (1,2,4,6) ";
                     parancs += "GROUP BY s_id  ORDER BY s_id";
                     dt_sum = db.ListaStrSql(parancs);
                     DataTableHianyzoSorok(new int[] { 1, 2, 4, 6 }, ref dt_sum);
-                    db_mentecs_tabla.Rows[0]["o02"] = dt_sum.Rows[3]["o02"];
-                    db_mentecs_tabla.Rows[1]["o02"] = dt_sum.Rows[0]["o02"];
-                    db_mentecs_tabla.Rows[2]["o02"] = dt_sum.Rows[1]["o02"];
-                    db_mentecs_tabla.Rows[3]["o02"] = dt_sum.Rows[2]["o02"];
+                    db_mentendo_tabla.Rows[0]["o02"] = dt_sum.Rows[3]["o02"];
+                    db_mentendo_tabla.Rows[1]["o02"] = dt_sum.Rows[0]["o02"];
+                    db_mentendo_tabla.Rows[2]["o02"] = dt_sum.Rows[1]["o02"];
+                    db_mentendo_tabla.Rows[3]["o02"] = dt_sum.Rows[2]["o02"];
                     break;
                 case "a04t01_ö":
                     // Belépési lapokon a képzéssel kapcsolatos adatok képzési szintenként
@@ -1070,15 +1070,15 @@ namespace fs12_kliens.Ellenorzes
                     {
                         DataTableNullazo(9, 38, 1, 8, ref dt_sum);
                     }
-                    DataTableMasolo(9, 38, 1, 0, ref db_mentecs_tabla, ref dt_sum);
-                    DataTableMasolo(9, 38, 2, 1, ref db_mentecs_tabla, ref dt_sum);
-                    DataTableMasolo(9, 38, 3, 2, ref db_mentecs_tabla, ref dt_sum);
-                    DataTableMasolo(9, 38, 4, 3, ref db_mentecs_tabla, ref dt_sum);
-                    DataTableMasolo(9, 38, 5, 4, ref db_mentecs_tabla, ref dt_sum);
-                    DataTableMasolo(9, 38, 6, 5, ref db_mentecs_tabla, ref dt_sum);
-                    DataTableMasolo(9, 38, 7, 6, ref db_mentecs_tabla, ref dt_sum);
+                    DataTableMasolo(9, 38, 1, 0, ref db_mentendo_tabla, ref dt_sum);
+                    DataTableMasolo(9, 38, 2, 1, ref db_mentendo_tabla, ref dt_sum);
+                    DataTableMasolo(9, 38, 3, 2, ref db_mentendo_tabla, ref dt_sum);
+                    DataTableMasolo(9, 38, 4, 3, ref db_mentendo_tabla, ref dt_sum);
+                    DataTableMasolo(9, 38, 5, 4, ref db_mentendo_tabla, ref dt_sum);
+                    DataTableMasolo(9, 38, 6, 5, ref db_mentendo_tabla, ref dt_sum);
+                    DataTableMasolo(9, 38, 7, 6, ref db_mentendo_tabla, ref dt_sum);
 
-                    db.AdatMentes(parancs_alap, db_mentecs_tabla);
+                    db.AdatMentes(parancs_alap, db_mentendo_tabla);
 
                     parancs = "SELECT a04t01_ö.int_id, a04t01_ö.l_id, Sum(a04t01_ö.o09) AS o09, Sum(a04t01_ö.o10) AS o10, Sum(a04t01_ö.o11) AS o11, Sum(a04t01_ö.o12) AS o12, Sum(a04t01_ö.o13) AS o13, Sum(a04t01_ö.o14) AS o14, Sum(a04t01_ö.o15) AS o15, Sum(a04t01_ö.o16) AS o16, Sum(a04t01_ö.o17) AS o17, Sum(a04t01_ö.o18) AS o18, Sum(a04t01_ö.o19) AS o19, Sum(a04t01_ö.o20) AS o20, Sum(a04t01_ö.o21) AS o21, Sum(a04t01_ö.o22) AS o22, Sum(a04t01_ö.o23) AS o23, Sum(a04t01_ö.o24) AS o24, Sum(a04t01_ö.o25) AS o25, Sum(a04t01_ö.o26) AS o26, Sum(a04t01_ö.o27) AS o27, Sum(a04t01_ö.o28) AS o28";
                     parancs += ",Sum(a04t01_ö.o29) AS o29, Sum(a04t01_ö.o30) AS o30, Sum(a04t01_ö.o31) AS o31, Sum(a04t01_ö.o32) AS o32, Sum(a04t01_ö.o33) AS o33, Sum(a04t01_ö.o34) AS o34, Sum(a04t01_ö.o35) AS o35, Sum(a04t01_ö.o36) AS o36, Sum(a04t01_ö.o37) AS o37, Sum(a04t01_ö.o38) AS o38 ";
@@ -1091,7 +1091,7 @@ namespace fs12_kliens.Ellenorzes
                     {
                         DataTableNullazo(9, 38, 0, 0, ref dt_sum);
                     }
-                    DataTableMasolo(9, 38, 0, 0, ref db_mentecs_tabla, ref dt_sum);
+                    DataTableMasolo(9, 38, 0, 0, ref db_mentendo_tabla, ref dt_sum);
 
                     break;
 
@@ -1109,7 +1109,7 @@ namespace fs12_kliens.Ellenorzes
                         DataTableNullazo(4, 14, 0, 0, ref dt_sum);
                     }
 
-                    DataTableMasolo(4, 14, 0, 0, ref db_mentecs_tabla, ref dt_sum);
+                    DataTableMasolo(4, 14, 0, 0, ref db_mentendo_tabla, ref dt_sum);
 
                     // Finanszírozási módok szerinti sorok feltöltése
                     parancs = "SELECT IIf(IsNull([t].[o04]),0,[t].[o04]) AS o04, IIf(IsNull([t].[o05]),0,[t].[o05]) AS o05, IIf(IsNull([t].[o06]),0,[t].[o06]) AS o06, IIf(IsNull([t].[o07]),0,[t].[o07]) AS o07, IIf(IsNull([t].[o08]),0,[t].[o08]) AS o08, IIf(IsNull([t].[o09]),0,[t].[o09]) AS o09, IIf(IsNull([t].[o10]),0,[t].[o10]) AS o10, IIf(IsNull([t].[o11]),0,[t].[o11]) AS o11, IIf(IsNull([t].[o12]),0,[t].[o12]) AS o12, IIf(IsNull([t].[o13]),0,[t].[o13]) AS o13, IIf(IsNull([t].[o14]),0,[t].[o14]) AS o14";
@@ -1123,12 +1123,12 @@ namespace fs12_kliens.Ellenorzes
 
                     dt_sum = db.ListaStrSql(parancs);
 
-                    DataTableMasolo(4, 14, 1, 1, ref db_mentecs_tabla, ref dt_sum);
-                    DataTableMasolo(4, 14, 2, 2, ref db_mentecs_tabla, ref dt_sum);
-                    DataTableMasolo(4, 14, 3, 3, ref db_mentecs_tabla, ref dt_sum);
-                    DataTableMasolo(4, 14, 4, 4, ref db_mentecs_tabla, ref dt_sum);
-                    DataTableMasolo(4, 14, 5, 5, ref db_mentecs_tabla, ref dt_sum);
-                    DataTableMasolo(4, 14, 6, 6, ref db_mentecs_tabla, ref dt_sum);
+                    DataTableMasolo(4, 14, 1, 1, ref db_mentendo_tabla, ref dt_sum);
+                    DataTableMasolo(4, 14, 2, 2, ref db_mentendo_tabla, ref dt_sum);
+                    DataTableMasolo(4, 14, 3, 3, ref db_mentendo_tabla, ref dt_sum);
+                    DataTableMasolo(4, 14, 4, 4, ref db_mentendo_tabla, ref dt_sum);
+                    DataTableMasolo(4, 14, 5, 5, ref db_mentendo_tabla, ref dt_sum);
+                    DataTableMasolo(4, 14, 6, 6, ref db_mentendo_tabla, ref dt_sum);
                     break;
                 case "a04t03":
                     parancs = "SELECT Sum(a04t03.o03) AS o03, Sum(a04t03.o04) AS o04, Sum(a04t03.o05) AS o05, Sum(a04t03.o06) AS o06, Sum(a04t03.o07) AS o07, Sum(a04t03.o08) AS o08, Sum(a04t03.o09) AS o09, Sum(a04t03.o10) AS o10, Sum(a04t03.o11) AS o11, Sum(a04t03.o12) AS o12, Sum(a04t03.o13) AS o13, Sum(a04t03.o14) AS o14, Sum(a04t03.o15) AS o15";
@@ -1139,7 +1139,7 @@ namespace fs12_kliens.Ellenorzes
                     {
                         DataTableNullazo(3, 15, 0, 0, ref dt_sum);
                     }
-                    DataTableMasolo(3, 15, 0, 0, ref db_mentecs_tabla, ref dt_sum);
+                    DataTableMasolo(3, 15, 0, 0, ref db_mentendo_tabla, ref dt_sum);
 
                     parancs = "SELECT ne_KepzSzintSorrend.Azonosito, iif(isnull(t.s1),0,t.s1) as s1";
                     parancs += " FROM ne_KepzSzintSorrend LEFT JOIN (SELECT a04t01.o07, Sum(a04t01.o23) AS s1 FROM a04t01";
@@ -1148,25 +1148,25 @@ namespace fs12_kliens.Ellenorzes
                     parancs += " ORDER BY ne_KepzSzintSorrend.TablaOszlopKod";
 
                     dt_sum = db.ListaStrSql(parancs);
-                    DataTableMasolo1(3, 9, 1, 1, ref db_mentecs_tabla, ref dt_sum);
+                    DataTableMasolo1(3, 9, 1, 1, ref db_mentendo_tabla, ref dt_sum);
 
                     parancs = "SELECT  Sum(a04t02.o13) as Sumo13";
                     parancs += " FROM a04t02";
                     parancs += " WHERE ((a04t02.int_id)=" + pintkod.ToString() + ") AND ((a04t02.l_id)=" + plapkod.ToString() + ")";
                     dt_sum = db.ListaStrSql(parancs);
                     if (dt_sum.Rows[0]["Sumo13"] == DBNull.Value)                    
-                        db_mentecs_tabla.Rows[1]["o10"] = 0;
+                        db_mentendo_tabla.Rows[1]["o10"] = 0;
                     else
-                         db_mentecs_tabla.Rows[1]["o10"] = dt_sum.Rows[0]["Sumo13"];
+                         db_mentendo_tabla.Rows[1]["o10"] = dt_sum.Rows[0]["Sumo13"];
 
-                    db_mentecs_tabla.Rows[1]["o11"] = Altalanos.Konv_int(db_mentecs_tabla.Rows[1]["o03"])
-                                            + Altalanos.Konv_int(db_mentecs_tabla.Rows[1]["o04"])
-                                            + Altalanos.Konv_int(db_mentecs_tabla.Rows[1]["o05"])
-                                            + Altalanos.Konv_int(db_mentecs_tabla.Rows[1]["o06"])
-                                            + Altalanos.Konv_int(db_mentecs_tabla.Rows[1]["o07"])
-                                            + Altalanos.Konv_int(db_mentecs_tabla.Rows[1]["o08"])
-                                            + Altalanos.Konv_int(db_mentecs_tabla.Rows[1]["o09"])
-                                            + Altalanos.Konv_int(db_mentecs_tabla.Rows[1]["o10"]);
+                    db_mentendo_tabla.Rows[1]["o11"] = Altalanos.Konv_int(db_mentendo_tabla.Rows[1]["o03"])
+                                            + Altalanos.Konv_int(db_mentendo_tabla.Rows[1]["o04"])
+                                            + Altalanos.Konv_int(db_mentendo_tabla.Rows[1]["o05"])
+                                            + Altalanos.Konv_int(db_mentendo_tabla.Rows[1]["o06"])
+                                            + Altalanos.Konv_int(db_mentendo_tabla.Rows[1]["o07"])
+                                            + Altalanos.Konv_int(db_mentendo_tabla.Rows[1]["o08"])
+                                            + Altalanos.Konv_int(db_mentendo_tabla.Rows[1]["o09"])
+                                            + Altalanos.Konv_int(db_mentendo_tabla.Rows[1]["o10"]);
 
 
                     parancs = "SELECT  iif(isnull(Sum(a04t01.o24)),0,Sum(a04t01.o24)) as s1";
@@ -1174,49 +1174,47 @@ namespace fs12_kliens.Ellenorzes
                     parancs += " WHERE (((a04t01.o02)=1)AND ((a04t01.int_id)=" + pintkod.ToString() + ") AND ((a04t01.l_id)=" + plapkod.ToString() + "))";
                     dt_sum = db.ListaStrSql(parancs);
                     if (dt_sum.Rows.Count == 0)
-                        db_mentecs_tabla.Rows[1]["o13"] = 0;
+                        db_mentendo_tabla.Rows[1]["o13"] = 0;
                     else
-                        db_mentecs_tabla.Rows[1]["o13"] = dt_sum.Rows[0]["s1"];
+                        db_mentendo_tabla.Rows[1]["o13"] = dt_sum.Rows[0]["s1"];
 
                     parancs = "SELECT  iif(isnull(Sum(a04t02.o14)),0,Sum(a04t02.o14)) as s1";
                     parancs += " FROM a04t02";
                     parancs += " WHERE (((a04t02.int_id)=" + pintkod.ToString() + ") AND ((a04t02.l_id)=" + plapkod.ToString() + "))";
                     dt_sum = db.ListaStrSql(parancs);
-                    int probaint = 0;
-                    probaint = Altalanos.Konv_int(db_mentecs_tabla.Rows[1]["o13"]);
-                    db_mentecs_tabla.Rows[1]["o13"] = probaint+Altalanos.Konv_int(dt_sum.Rows[0]["s1"]);
+                    db_mentendo_tabla.Rows[1]["o13"] = Altalanos.Konv_int(db_mentendo_tabla.Rows[1]["o13"])+Altalanos.Konv_int(dt_sum.Rows[0]["s1"]);
 
 
-                    db_mentecs_tabla.Rows[2]["o03"] =
-                        Altalanos.Konv_int(db_mentecs_tabla.Rows[0]["o03"])
-                        - Altalanos.Konv_int(db_mentecs_tabla.Rows[1]["o03"]);
-                    db_mentecs_tabla.Rows[2]["o04"] =
-                        Altalanos.Konv_int(db_mentecs_tabla.Rows[0]["o04"])
-                        - Altalanos.Konv_int(db_mentecs_tabla.Rows[1]["o04"]);
-                    db_mentecs_tabla.Rows[2]["o05"] =
-                        Altalanos.Konv_int(db_mentecs_tabla.Rows[0]["o05"])
-                        - Altalanos.Konv_int(db_mentecs_tabla.Rows[1]["o05"]);
-                    db_mentecs_tabla.Rows[2]["o06"] =
-                        Altalanos.Konv_int(db_mentecs_tabla.Rows[0]["o06"])
-                        - Altalanos.Konv_int(db_mentecs_tabla.Rows[1]["o06"]);
-                    db_mentecs_tabla.Rows[2]["o07"] =
-                        Altalanos.Konv_int(db_mentecs_tabla.Rows[0]["o07"])
-                        - Altalanos.Konv_int(db_mentecs_tabla.Rows[1]["o07"]);
-                    db_mentecs_tabla.Rows[2]["o08"] =
-                        Altalanos.Konv_int(db_mentecs_tabla.Rows[0]["o08"])
-                        - Altalanos.Konv_int(db_mentecs_tabla.Rows[1]["o08"]);
-                    db_mentecs_tabla.Rows[2]["o09"] =
-                        Altalanos.Konv_int(db_mentecs_tabla.Rows[0]["o09"])
-                        - Altalanos.Konv_int(db_mentecs_tabla.Rows[1]["o09"]);
-                    db_mentecs_tabla.Rows[2]["o10"] =
-                        Altalanos.Konv_int(db_mentecs_tabla.Rows[0]["o10"])
-                        - Altalanos.Konv_int(db_mentecs_tabla.Rows[1]["o10"]);
-                    db_mentecs_tabla.Rows[2]["o11"] =
-                        Altalanos.Konv_int(db_mentecs_tabla.Rows[0]["o11"])
-                        - Altalanos.Konv_int(db_mentecs_tabla.Rows[1]["o11"]);
-                    db_mentecs_tabla.Rows[2]["o13"] =
-                        Altalanos.Konv_int(db_mentecs_tabla.Rows[0]["o13"])
-                        - Altalanos.Konv_int(db_mentecs_tabla.Rows[1]["o13"]);
+                    db_mentendo_tabla.Rows[2]["o03"] =
+                        Altalanos.Konv_int(db_mentendo_tabla.Rows[0]["o03"])
+                        - Altalanos.Konv_int(db_mentendo_tabla.Rows[1]["o03"]);
+                    db_mentendo_tabla.Rows[2]["o04"] =
+                        Altalanos.Konv_int(db_mentendo_tabla.Rows[0]["o04"])
+                        - Altalanos.Konv_int(db_mentendo_tabla.Rows[1]["o04"]);
+                    db_mentendo_tabla.Rows[2]["o05"] =
+                        Altalanos.Konv_int(db_mentendo_tabla.Rows[0]["o05"])
+                        - Altalanos.Konv_int(db_mentendo_tabla.Rows[1]["o05"]);
+                    db_mentendo_tabla.Rows[2]["o06"] =
+                        Altalanos.Konv_int(db_mentendo_tabla.Rows[0]["o06"])
+                        - Altalanos.Konv_int(db_mentendo_tabla.Rows[1]["o06"]);
+                    db_mentendo_tabla.Rows[2]["o07"] =
+                        Altalanos.Konv_int(db_mentendo_tabla.Rows[0]["o07"])
+                        - Altalanos.Konv_int(db_mentendo_tabla.Rows[1]["o07"]);
+                    db_mentendo_tabla.Rows[2]["o08"] =
+                        Altalanos.Konv_int(db_mentendo_tabla.Rows[0]["o08"])
+                        - Altalanos.Konv_int(db_mentendo_tabla.Rows[1]["o08"]);
+                    db_mentendo_tabla.Rows[2]["o09"] =
+                        Altalanos.Konv_int(db_mentendo_tabla.Rows[0]["o09"])
+                        - Altalanos.Konv_int(db_mentendo_tabla.Rows[1]["o09"]);
+                    db_mentendo_tabla.Rows[2]["o10"] =
+                        Altalanos.Konv_int(db_mentendo_tabla.Rows[0]["o10"])
+                        - Altalanos.Konv_int(db_mentendo_tabla.Rows[1]["o10"]);
+                    db_mentendo_tabla.Rows[2]["o11"] =
+                        Altalanos.Konv_int(db_mentendo_tabla.Rows[0]["o11"])
+                        - Altalanos.Konv_int(db_mentendo_tabla.Rows[1]["o11"]);
+                    db_mentendo_tabla.Rows[2]["o13"] =
+                        Altalanos.Konv_int(db_mentendo_tabla.Rows[0]["o13"])
+                        - Altalanos.Konv_int(db_mentendo_tabla.Rows[1]["o13"]);
                     break;
                 case "a04t04":
                     parancs = "SELECT ne_KepzSzintSorrend.Azonosito, iif(isnull(t.s1),0,t.s1) as s1, iif(isnull(t.s2),0,t.s2) as s2, iif(isnull(t.s3),0,t.s3) as s3";
@@ -1226,32 +1224,32 @@ namespace fs12_kliens.Ellenorzes
                     parancs += " ORDER BY ne_KepzSzintSorrend.TablaOszlopKod";
                     
                     dt_sum = db.ListaStrSql(parancs);
-                    db_mentecs_tabla.Rows[17]["o01"] = dt_sum.Rows[0]["s1"];
-                    db_mentecs_tabla.Rows[17]["o02"] = dt_sum.Rows[0]["s2"];
-                    db_mentecs_tabla.Rows[17]["o03"] = dt_sum.Rows[0]["s3"];
+                    db_mentendo_tabla.Rows[17]["o01"] = dt_sum.Rows[0]["s1"];
+                    db_mentendo_tabla.Rows[17]["o02"] = dt_sum.Rows[0]["s2"];
+                    db_mentendo_tabla.Rows[17]["o03"] = dt_sum.Rows[0]["s3"];
 
-                    db_mentecs_tabla.Rows[17]["o05"] = dt_sum.Rows[1]["s1"];
-                    db_mentecs_tabla.Rows[17]["o06"] = dt_sum.Rows[1]["s2"];
-                    db_mentecs_tabla.Rows[17]["o07"] = dt_sum.Rows[1]["s3"];
+                    db_mentendo_tabla.Rows[17]["o05"] = dt_sum.Rows[1]["s1"];
+                    db_mentendo_tabla.Rows[17]["o06"] = dt_sum.Rows[1]["s2"];
+                    db_mentendo_tabla.Rows[17]["o07"] = dt_sum.Rows[1]["s3"];
 
-                    db_mentecs_tabla.Rows[17]["o09"] = dt_sum.Rows[2]["s1"];
-                    db_mentecs_tabla.Rows[17]["o10"] = dt_sum.Rows[2]["s2"];
-                    db_mentecs_tabla.Rows[17]["o11"] = dt_sum.Rows[2]["s3"];
+                    db_mentendo_tabla.Rows[17]["o09"] = dt_sum.Rows[2]["s1"];
+                    db_mentendo_tabla.Rows[17]["o10"] = dt_sum.Rows[2]["s2"];
+                    db_mentendo_tabla.Rows[17]["o11"] = dt_sum.Rows[2]["s3"];
 
-                    db_mentecs_tabla.Rows[17]["o13"] = dt_sum.Rows[3]["s1"];
-                    db_mentecs_tabla.Rows[17]["o14"] = dt_sum.Rows[3]["s2"];
-                    db_mentecs_tabla.Rows[17]["o15"] = dt_sum.Rows[3]["s3"];
+                    db_mentendo_tabla.Rows[17]["o13"] = dt_sum.Rows[3]["s1"];
+                    db_mentendo_tabla.Rows[17]["o14"] = dt_sum.Rows[3]["s2"];
+                    db_mentendo_tabla.Rows[17]["o15"] = dt_sum.Rows[3]["s3"];
 
-                    db_mentecs_tabla.Rows[17]["o17"] = dt_sum.Rows[4]["s1"];
-                    db_mentecs_tabla.Rows[17]["o18"] = dt_sum.Rows[4]["s2"];
-                    db_mentecs_tabla.Rows[17]["o19"] = dt_sum.Rows[4]["s3"];
+                    db_mentendo_tabla.Rows[17]["o17"] = dt_sum.Rows[4]["s1"];
+                    db_mentendo_tabla.Rows[17]["o18"] = dt_sum.Rows[4]["s2"];
+                    db_mentendo_tabla.Rows[17]["o19"] = dt_sum.Rows[4]["s3"];
 
-                    db_mentecs_tabla.Rows[17]["o21"] = dt_sum.Rows[5]["s1"];
-                    db_mentecs_tabla.Rows[17]["o22"] = dt_sum.Rows[5]["s2"];
-                    db_mentecs_tabla.Rows[17]["o23"] = dt_sum.Rows[5]["s3"];
+                    db_mentendo_tabla.Rows[17]["o21"] = dt_sum.Rows[5]["s1"];
+                    db_mentendo_tabla.Rows[17]["o22"] = dt_sum.Rows[5]["s2"];
+                    db_mentendo_tabla.Rows[17]["o23"] = dt_sum.Rows[5]["s3"];
 
-                    db_mentecs_tabla.Rows[17]["o25"] = dt_sum.Rows[6]["s1"];
-                    db_mentecs_tabla.Rows[17]["o26"] = dt_sum.Rows[6]["s2"];
+                    db_mentendo_tabla.Rows[17]["o25"] = dt_sum.Rows[6]["s1"];
+                    db_mentendo_tabla.Rows[17]["o26"] = dt_sum.Rows[6]["s2"];
 
 
 
@@ -1259,9 +1257,9 @@ namespace fs12_kliens.Ellenorzes
                     parancs += " FROM a04t02";
                     parancs += " WHERE ((a04t02.int_id)=" + pintkod.ToString() + ") AND ((a04t02.l_id)=" + plapkod.ToString() + ")";
                     dt_sum = db.ListaStrSql(parancs);
-                    db_mentecs_tabla.Rows[17]["o27"] = dt_sum.Rows[0]["SumOfo07"] == DBNull.Value ? 0 : dt_sum.Rows[0]["SumOfo07"];
-                    db_mentecs_tabla.Rows[17]["o28"] = dt_sum.Rows[0]["SumOfo11"] == DBNull.Value ? 0 : dt_sum.Rows[0]["SumOfo11"];
-                    db_mentecs_tabla.Rows[17]["o29"] = dt_sum.Rows[0]["SumOfo08"] == DBNull.Value ? 0 : dt_sum.Rows[0]["SumOfo08"];
+                    db_mentendo_tabla.Rows[17]["o27"] = dt_sum.Rows[0]["SumOfo07"] == DBNull.Value ? 0 : dt_sum.Rows[0]["SumOfo07"];
+                    db_mentendo_tabla.Rows[17]["o28"] = dt_sum.Rows[0]["SumOfo11"] == DBNull.Value ? 0 : dt_sum.Rows[0]["SumOfo11"];
+                    db_mentendo_tabla.Rows[17]["o29"] = dt_sum.Rows[0]["SumOfo08"] == DBNull.Value ? 0 : dt_sum.Rows[0]["SumOfo08"];
 
 
                     break;
@@ -1272,10 +1270,10 @@ namespace fs12_kliens.Ellenorzes
                     parancs += " GROUP BY a04t01.o07, a04t01.int_id, a04t01.l_id) AS t ON ";
                     parancs += " KepzesSzintek.Azonosito = t.o07 WHERE KepzesSzintek.Azonosito in (1,7,8,9) ORDER BY KepzesSzintek.Azonosito";
                     dt_sum = db.ListaStrSql(parancs);
-                    db_mentecs_tabla.Rows[15]["o01"] = dt_sum.Rows[0]["s1"];
-                    db_mentecs_tabla.Rows[15]["o02"] = dt_sum.Rows[1]["s1"];
-                    db_mentecs_tabla.Rows[15]["o03"] = dt_sum.Rows[2]["s1"];
-                    db_mentecs_tabla.Rows[15]["o04"] = dt_sum.Rows[3]["s1"];
+                    db_mentendo_tabla.Rows[15]["o01"] = dt_sum.Rows[0]["s1"];
+                    db_mentendo_tabla.Rows[15]["o02"] = dt_sum.Rows[1]["s1"];
+                    db_mentendo_tabla.Rows[15]["o03"] = dt_sum.Rows[2]["s1"];
+                    db_mentendo_tabla.Rows[15]["o04"] = dt_sum.Rows[3]["s1"];
 
                     parancs = "SELECT KepzesSzintek.Azonosito, iif(isnull(t.s1),0,t.s1) as s1";
                     parancs += " FROM KepzesSzintek LEFT JOIN (SELECT 5 as szint, Sum(a04t02.o08) AS s1 FROM a04t02";
@@ -1283,7 +1281,7 @@ namespace fs12_kliens.Ellenorzes
                     parancs += " GROUP BY 5, a04t02.int_id, a04t02.l_id) AS t ON ";
                     parancs += " KepzesSzintek.Azonosito = t.szint WHERE KepzesSzintek.Azonosito in (5) ORDER BY KepzesSzintek.Azonosito";
                     dt_sum = db.ListaStrSql(parancs);
-                    db_mentecs_tabla.Rows[15]["o05"] = dt_sum.Rows[0]["s1"];
+                    db_mentendo_tabla.Rows[15]["o05"] = dt_sum.Rows[0]["s1"];
 
                     break;
                 case "a04t06":
@@ -1293,28 +1291,28 @@ namespace fs12_kliens.Ellenorzes
                     parancs += " GROUP BY a04t01.o07, a04t01.int_id, a04t01.l_id) AS t ON ne_KepzSzintSorrend.Azonosito = t.o07 ORDER BY ne_KepzSzintSorrend.Azonosito";
 
                     dt_sum = db.ListaStrSql(parancs);
-                    db_mentecs_tabla.Rows[23]["o01"] = dt_sum.Rows[0]["s2"];
-                    db_mentecs_tabla.Rows[23]["o03"] = dt_sum.Rows[1]["s2"];
-                    db_mentecs_tabla.Rows[23]["o05"] = dt_sum.Rows[2]["s2"];
-                    db_mentecs_tabla.Rows[23]["o07"] = dt_sum.Rows[3]["s2"];
-                    db_mentecs_tabla.Rows[23]["o10"] = dt_sum.Rows[4]["s2"];
-                    db_mentecs_tabla.Rows[23]["o12"] = dt_sum.Rows[5]["s2"];
-                    db_mentecs_tabla.Rows[23]["o14"] = dt_sum.Rows[6]["s2"];
+                    db_mentendo_tabla.Rows[23]["o01"] = dt_sum.Rows[0]["s2"];
+                    db_mentendo_tabla.Rows[23]["o03"] = dt_sum.Rows[1]["s2"];
+                    db_mentendo_tabla.Rows[23]["o05"] = dt_sum.Rows[2]["s2"];
+                    db_mentendo_tabla.Rows[23]["o07"] = dt_sum.Rows[3]["s2"];
+                    db_mentendo_tabla.Rows[23]["o10"] = dt_sum.Rows[4]["s2"];
+                    db_mentendo_tabla.Rows[23]["o12"] = dt_sum.Rows[5]["s2"];
+                    db_mentendo_tabla.Rows[23]["o14"] = dt_sum.Rows[6]["s2"];
 
-                    db_mentecs_tabla.Rows[23]["o02"] = dt_sum.Rows[0]["s3"];
-                    db_mentecs_tabla.Rows[23]["o04"] = dt_sum.Rows[1]["s3"];
-                    db_mentecs_tabla.Rows[23]["o06"] = dt_sum.Rows[2]["s3"];
-                    db_mentecs_tabla.Rows[23]["o11"] = dt_sum.Rows[4]["s3"];
-                    db_mentecs_tabla.Rows[23]["o13"] = dt_sum.Rows[5]["s3"];
-                    db_mentecs_tabla.Rows[23]["o15"] = dt_sum.Rows[6]["s3"];
+                    db_mentendo_tabla.Rows[23]["o02"] = dt_sum.Rows[0]["s3"];
+                    db_mentendo_tabla.Rows[23]["o04"] = dt_sum.Rows[1]["s3"];
+                    db_mentendo_tabla.Rows[23]["o06"] = dt_sum.Rows[2]["s3"];
+                    db_mentendo_tabla.Rows[23]["o11"] = dt_sum.Rows[4]["s3"];
+                    db_mentendo_tabla.Rows[23]["o13"] = dt_sum.Rows[5]["s3"];
+                    db_mentendo_tabla.Rows[23]["o15"] = dt_sum.Rows[6]["s3"];
 
                     parancs = "SELECT Sum(a04t02.o07) AS SumOfo07, Sum(a04t02.o08) AS SumOfo08";
                     parancs += " FROM a04t02";
                     parancs += " WHERE (((a04t02.int_id)=" + pintkod.ToString() + ") AND ((a04t02.l_id)=" + plapkod.ToString() + "))";
                     dt_sum = db.ListaStrSql(parancs);
 
-                    db_mentecs_tabla.Rows[23]["o08"] = dt_sum.Rows[0]["SumOfo07"];
-                    db_mentecs_tabla.Rows[23]["o09"] = dt_sum.Rows[0]["SumOfo08"];
+                    db_mentendo_tabla.Rows[23]["o08"] = dt_sum.Rows[0]["SumOfo07"];
+                    db_mentendo_tabla.Rows[23]["o09"] = dt_sum.Rows[0]["SumOfo08"];
 
                     break;
                 case "a04t08":
@@ -1326,18 +1324,18 @@ namespace fs12_kliens.Ellenorzes
                     parancs += " ORDER BY ne_KepzSzintSorrend.TablaOszlopKod";
                     dt_sum = db.ListaStrSql(parancs);
 
-                    DataTableMasolo1(1, 7, 0, 2, ref db_mentecs_tabla, ref dt_sum);
+                    DataTableMasolo1(1, 7, 0, 2, ref db_mentendo_tabla, ref dt_sum);
 
-                    DataTableMasolo1(1, 7, 7, 1, ref db_mentecs_tabla, ref dt_sum);
-                    DataTableMasolo1(1, 7, 8, 3, ref db_mentecs_tabla, ref dt_sum);
+                    DataTableMasolo1(1, 7, 7, 1, ref db_mentendo_tabla, ref dt_sum);
+                    DataTableMasolo1(1, 7, 8, 3, ref db_mentendo_tabla, ref dt_sum);
 
                     parancs = "SELECT Sum(a04t02.o07) AS SumOfo07, Sum(a04t02.o13) AS SumOfo13, Sum(a04t02.o14) AS SumOfo14";
                     parancs += " FROM a04t02";
                     parancs += " WHERE (((a04t02.int_id)=" + pintkod.ToString() + ") AND ((a04t02.l_id)=" + plapkod.ToString() + ") )";
                     dt_sum = db.ListaStrSql(parancs);
-                    db_mentecs_tabla.Rows[0]["o08"] = Altalanos.Konv_int(dt_sum.Rows[0]["SumOfo07"]);
-                    db_mentecs_tabla.Rows[7]["o08"] = Altalanos.Konv_int(dt_sum.Rows[0]["SumOfo13"]);
-                    db_mentecs_tabla.Rows[8]["o08"] = Altalanos.Konv_int(dt_sum.Rows[0]["SumOfo14"]);
+                    db_mentendo_tabla.Rows[0]["o08"] = Altalanos.Konv_int(dt_sum.Rows[0]["SumOfo07"]);
+                    db_mentendo_tabla.Rows[7]["o08"] = Altalanos.Konv_int(dt_sum.Rows[0]["SumOfo13"]);
+                    db_mentendo_tabla.Rows[8]["o08"] = Altalanos.Konv_int(dt_sum.Rows[0]["SumOfo14"]);
 
                     break;
                 case "a04t12":
@@ -1346,20 +1344,20 @@ namespace fs12_kliens.Ellenorzes
                     parancs += " WHERE (((a04t01.o02)=1) AND ((a04t01.int_id)=" + pintkod.ToString() + ") AND ((a04t01.l_id)=" + plapkod.ToString() + "))";
                     parancs += " GROUP BY a04t01.o07, a04t01.int_id, a04t01.l_id) AS t ON ne_KepzSzintSorrend.Azonosito = t.o07 ORDER BY ne_KepzSzintSorrend.TablaOszlopKod";  
                     dt_sum = db.ListaStrSql(parancs);
-                    DataTableMasolo1(2, 8, 0, 1, ref db_mentecs_tabla, ref dt_sum);
-                    DataTableMasolo1(2, 8, 1, 2, ref db_mentecs_tabla, ref dt_sum);
+                    DataTableMasolo1(2, 8, 0, 1, ref db_mentendo_tabla, ref dt_sum);
+                    DataTableMasolo1(2, 8, 1, 2, ref db_mentendo_tabla, ref dt_sum);
 
                     parancs = "SELECT Sum(a04t02.o07) AS s01o09";
                     parancs += " FROM a04t02";
                     parancs += " WHERE (((a04t02.int_id)=" + pintkod.ToString() + ") AND ((a04t02.l_id)=" + plapkod.ToString() + "))";
                     dt_sum = db.ListaStrSql(parancs);
-                    db_mentecs_tabla.Rows[0]["o09"] = dt_sum.Rows[0]["s01o09"] == DBNull.Value ? 0 : dt_sum.Rows[0]["s01o09"];
+                    db_mentendo_tabla.Rows[0]["o09"] = dt_sum.Rows[0]["s01o09"] == DBNull.Value ? 0 : dt_sum.Rows[0]["s01o09"];
 
                     parancs = "SELECT sum([a04t02_ö].[o07]) as s02o09";
                     parancs += " FROM [a04t02_ö]";
                     parancs += " WHERE (([a04t02_ö].[s_id] in(2,4,5,6) ) and (([a04t02_ö].[int_id])=" + pintkod.ToString() + ") AND (([a04t02_ö].[l_id])=" + plapkod.ToString() + "))";
                     dt_sum = db.ListaStrSql(parancs);
-                    db_mentecs_tabla.Rows[1]["o09"] = dt_sum.Rows[0]["s02o09"] == DBNull.Value ? 0 : dt_sum.Rows[0]["s02o09"];
+                    db_mentendo_tabla.Rows[1]["o09"] = dt_sum.Rows[0]["s02o09"] == DBNull.Value ? 0 : dt_sum.Rows[0]["s02o09"];
                     break;
                 case "a04t13_ö":
                     //Kapacitás/létszám szervezet szintű összesítő
@@ -1376,14 +1374,14 @@ namespace fs12_kliens.Ellenorzes
                         DataTableNullazo(7, 14, 1, 9, ref dt_sum);
                     }
 
-                    DataTableMasolo(7, 15, 1, 1, ref db_mentecs_tabla, ref dt_sum);
-                    DataTableMasolo(7, 15, 2, 2, ref db_mentecs_tabla, ref dt_sum);
-                    DataTableMasolo(7, 15, 3, 3, ref db_mentecs_tabla, ref dt_sum);
-                    DataTableMasolo(7, 15, 4, 4, ref db_mentecs_tabla, ref dt_sum);
-                    DataTableMasolo(7, 15, 5, 5, ref db_mentecs_tabla, ref dt_sum);
-                    DataTableMasolo(7, 15, 6, 6, ref db_mentecs_tabla, ref dt_sum);
-                    DataTableMasolo(7, 15, 7, 7, ref db_mentecs_tabla, ref dt_sum);
-                    DataTableMasolo(7, 15, 8, 8, ref db_mentecs_tabla, ref dt_sum);
+                    DataTableMasolo(7, 15, 1, 1, ref db_mentendo_tabla, ref dt_sum);
+                    DataTableMasolo(7, 15, 2, 2, ref db_mentendo_tabla, ref dt_sum);
+                    DataTableMasolo(7, 15, 3, 3, ref db_mentendo_tabla, ref dt_sum);
+                    DataTableMasolo(7, 15, 4, 4, ref db_mentendo_tabla, ref dt_sum);
+                    DataTableMasolo(7, 15, 5, 5, ref db_mentendo_tabla, ref dt_sum);
+                    DataTableMasolo(7, 15, 6, 6, ref db_mentendo_tabla, ref dt_sum);
+                    DataTableMasolo(7, 15, 7, 7, ref db_mentendo_tabla, ref dt_sum);
+                    DataTableMasolo(7, 15, 8, 8, ref db_mentendo_tabla, ref dt_sum);
 
                     parancs = "SELECT IIf(IsNull([t].[o07]),0,[t].[o07]) AS o07, IIf(IsNull([t].[o08]),0,[t].[o08]) AS o08, IIf(IsNull([t].[o09]),0,[t].[o09]) AS o09, IIf(IsNull([t].[o10]),0,[t].[o10]) AS o10, IIf(IsNull([t].[o11]),0,[t].[o11]) AS o11, IIf(IsNull([t].[o12]),0,[t].[o12]) AS o12, IIf(IsNull([t].[o13]),0,[t].[o13]) AS o13, IIf(IsNull([t].[o14]),0,[t].[o14]) AS o14, IIf(IsNull([t].[o15]),0,[t].[o15]) AS o15";
                     parancs += " FROM (SELECT sta4tagokl.int_id, sta4tagokl.l_id, Sum(a04t13.o07) AS o07,Sum(a04t13.o08) AS o08,Sum(a04t13.o09) AS o09,Sum(a04t13.o10) AS o10, Sum(a04t13.o11) AS o11, Sum(a04t13.o12) AS o12, Sum(a04t13.o13) AS o13, Sum(a04t13.o14) AS o14, Sum(a04t13.o15) AS o15";
@@ -1399,71 +1397,71 @@ namespace fs12_kliens.Ellenorzes
                         DataTableNullazo(7, 15, 0, 0, ref dt_sum);
                     }
 
-                    DataTableMasolo(7, 15, 0, 0, ref db_mentecs_tabla, ref dt_sum);
+                    DataTableMasolo(7, 15, 0, 0, ref db_mentendo_tabla, ref dt_sum);
                     break;
                 case "a04t14":
                     parancs = "SELECT [a04t13_ö].[o08], [a04t13_ö].[o09]";
                     parancs += " FROM a04t13_ö";
                     parancs += " WHERE (([a04t13_ö].[s_id]=2) and ([a04t13_ö].[int_id]=" + pintkod.ToString() + ") AND ([a04t13_ö].[l_id]=" + plapkod.ToString() + "))";
                     dt_sum = db.ListaStrSql(parancs);
-                    db_mentecs_tabla.Rows[17]["o01"] = dt_sum.Rows[0]["o08"];
-                    db_mentecs_tabla.Rows[17]["o04"] = dt_sum.Rows[0]["o09"];
+                    db_mentendo_tabla.Rows[17]["o01"] = dt_sum.Rows[0]["o08"];
+                    db_mentendo_tabla.Rows[17]["o04"] = dt_sum.Rows[0]["o09"];
                     break;
                 case "a04t28":
                     parancs = "SELECT [a04t13_ö].[o08], [a04t13_ö].[o09]";
                     parancs += " FROM a04t13_ö";
                     parancs += " WHERE (([a04t13_ö].[s_id]=3) and ([a04t13_ö].[int_id]=" + pintkod.ToString() + ") AND ([a04t13_ö].[l_id]=" + plapkod.ToString() + "))";
                     dt_sum = db.ListaStrSql(parancs);
-                    db_mentecs_tabla.Rows[17]["o01"] = dt_sum.Rows[0]["o08"];
-                    db_mentecs_tabla.Rows[17]["o05"] = dt_sum.Rows[0]["o09"];
+                    db_mentendo_tabla.Rows[17]["o01"] = dt_sum.Rows[0]["o08"];
+                    db_mentendo_tabla.Rows[17]["o05"] = dt_sum.Rows[0]["o09"];
                     break;
                 case "a04t29":
                     parancs = "SELECT [a04t13_ö].[o08], [a04t13_ö].[o09]";
                     parancs += " FROM a04t13_ö";
                     parancs += " WHERE (([a04t13_ö].[s_id]=4) and ([a04t13_ö].[int_id]=" + pintkod.ToString() + ") AND ([a04t13_ö].[l_id]=" + plapkod.ToString() + "))";
                     dt_sum = db.ListaStrSql(parancs);
-                    db_mentecs_tabla.Rows[17]["o01"] = dt_sum.Rows[0]["o08"];
-                    db_mentecs_tabla.Rows[17]["o05"] = dt_sum.Rows[0]["o09"];
+                    db_mentendo_tabla.Rows[17]["o01"] = dt_sum.Rows[0]["o08"];
+                    db_mentendo_tabla.Rows[17]["o05"] = dt_sum.Rows[0]["o09"];
                     break;
                 case "a04t30":
                     parancs = "SELECT [a04t13_ö].[o08], [a04t13_ö].[o09]";
                     parancs += " FROM a04t13_ö";
                     parancs += " WHERE (([a04t13_ö].[s_id]=5) and ([a04t13_ö].[int_id]=" + pintkod.ToString() + ") AND ([a04t13_ö].[l_id]=" + plapkod.ToString() + "))";
                     dt_sum = db.ListaStrSql(parancs);
-                    db_mentecs_tabla.Rows[17]["o01"] = dt_sum.Rows[0]["o08"];
-                    db_mentecs_tabla.Rows[17]["o02"] = dt_sum.Rows[0]["o09"];
+                    db_mentendo_tabla.Rows[17]["o01"] = dt_sum.Rows[0]["o08"];
+                    db_mentendo_tabla.Rows[17]["o02"] = dt_sum.Rows[0]["o09"];
                     break;
                 case "a04t31":
                     parancs = "SELECT [a04t13_ö].[o08], [a04t13_ö].[o09]";
                     parancs += " FROM a04t13_ö";
                     parancs += " WHERE (([a04t13_ö].[s_id]=6) and ([a04t13_ö].[int_id]=" + pintkod.ToString() + ") AND ([a04t13_ö].[l_id]=" + plapkod.ToString() + "))";
                     dt_sum = db.ListaStrSql(parancs);
-                    db_mentecs_tabla.Rows[17]["o01"] = dt_sum.Rows[0]["o08"];
-                    db_mentecs_tabla.Rows[17]["o03"] = dt_sum.Rows[0]["o09"];
+                    db_mentendo_tabla.Rows[17]["o01"] = dt_sum.Rows[0]["o08"];
+                    db_mentendo_tabla.Rows[17]["o03"] = dt_sum.Rows[0]["o09"];
                     break;
                 case "a04t32":
                     parancs = "SELECT [a04t13_ö].[o08], [a04t13_ö].[o09]";
                     parancs += " FROM a04t13_ö";
                     parancs += " WHERE (([a04t13_ö].[s_id]=7) and ([a04t13_ö].[int_id]=" + pintkod.ToString() + ") AND ([a04t13_ö].[l_id]=" + plapkod.ToString() + "))";
                     dt_sum = db.ListaStrSql(parancs);
-                    db_mentecs_tabla.Rows[17]["o01"] = dt_sum.Rows[0]["o08"];
-                    db_mentecs_tabla.Rows[17]["o02"] = dt_sum.Rows[0]["o09"];
+                    db_mentendo_tabla.Rows[17]["o01"] = dt_sum.Rows[0]["o08"];
+                    db_mentendo_tabla.Rows[17]["o02"] = dt_sum.Rows[0]["o09"];
                     break;
                 case "a04t33":
                     parancs = "SELECT [a04t13_ö].[o08], [a04t13_ö].[o09]";
                     parancs += " FROM a04t13_ö";
                     parancs += " WHERE (([a04t13_ö].[s_id]=8) and ([a04t13_ö].[int_id]=" + pintkod.ToString() + ") AND ([a04t13_ö].[l_id]=" + plapkod.ToString() + "))";
                     dt_sum = db.ListaStrSql(parancs);
-                    db_mentecs_tabla.Rows[17]["o01"] = dt_sum.Rows[0]["o08"];
-                    db_mentecs_tabla.Rows[17]["o04"] = dt_sum.Rows[0]["o09"];
+                    db_mentendo_tabla.Rows[17]["o01"] = dt_sum.Rows[0]["o08"];
+                    db_mentendo_tabla.Rows[17]["o04"] = dt_sum.Rows[0]["o09"];
                     break;
                 case "a04t35":
                     parancs = "SELECT [a04t13_ö].[o08], [a04t13_ö].[o09]";
                     parancs += " FROM a04t13_ö";
                     parancs += " WHERE (([a04t13_ö].[s_id]=9) and ([a04t13_ö].[int_id]=" + pintkod.ToString() + ") AND ([a04t13_ö].[l_id]=" + plapkod.ToString() + "))";
                     dt_sum = db.ListaStrSql(parancs);
-                    db_mentecs_tabla.Rows[17]["o01"] = dt_sum.Rows[0]["o08"];
-                    db_mentecs_tabla.Rows[17]["o04"] = dt_sum.Rows[0]["o09"];
+                    db_mentendo_tabla.Rows[17]["o01"] = dt_sum.Rows[0]["o08"];
+                    db_mentendo_tabla.Rows[17]["o04"] = dt_sum.Rows[0]["o09"];
                     break;
                 case "a04t37":
                     parancs = "SELECT o01, o04";
@@ -1473,8 +1471,8 @@ namespace fs12_kliens.Ellenorzes
                     dt_sum = db.ListaStrSql(parancs);
                     for (int i = 0; i <= 15; i++)
                     {
-                        db_mentecs_tabla.Rows[i]["o01"] = dt_sum.Rows[i]["o01"];
-                        db_mentecs_tabla.Rows[i]["o02"] = dt_sum.Rows[i]["o04"];
+                        db_mentendo_tabla.Rows[i]["o01"] = dt_sum.Rows[i]["o01"];
+                        db_mentendo_tabla.Rows[i]["o02"] = dt_sum.Rows[i]["o04"];
                     }
 
                     parancs = "SELECT o01, o05";
@@ -1484,8 +1482,8 @@ namespace fs12_kliens.Ellenorzes
                     dt_sum = db.ListaStrSql(parancs);
                     for (int i = 0; i <= 15; i++)
                     {
-                        db_mentecs_tabla.Rows[i]["o03"] = dt_sum.Rows[i]["o01"];
-                        db_mentecs_tabla.Rows[i]["o04"] = dt_sum.Rows[i]["o05"];
+                        db_mentendo_tabla.Rows[i]["o03"] = dt_sum.Rows[i]["o01"];
+                        db_mentendo_tabla.Rows[i]["o04"] = dt_sum.Rows[i]["o05"];
                     }
 
                     parancs = "SELECT o01, o05";
@@ -1495,8 +1493,8 @@ namespace fs12_kliens.Ellenorzes
                     dt_sum = db.ListaStrSql(parancs);
                     for (int i = 0; i <= 15; i++)
                     {
-                        db_mentecs_tabla.Rows[i]["o05"] = dt_sum.Rows[i]["o01"];
-                        db_mentecs_tabla.Rows[i]["o06"] = dt_sum.Rows[i]["o05"];
+                        db_mentendo_tabla.Rows[i]["o05"] = dt_sum.Rows[i]["o01"];
+                        db_mentendo_tabla.Rows[i]["o06"] = dt_sum.Rows[i]["o05"];
                     }
 
                     parancs = "SELECT o01, o02";
@@ -1506,8 +1504,8 @@ namespace fs12_kliens.Ellenorzes
                     dt_sum = db.ListaStrSql(parancs);
                     for (int i = 0; i <= 15; i++)
                     {
-                        db_mentecs_tabla.Rows[i]["o07"] = dt_sum.Rows[i]["o01"];
-                        db_mentecs_tabla.Rows[i]["o08"] = dt_sum.Rows[i]["o02"];
+                        db_mentendo_tabla.Rows[i]["o07"] = dt_sum.Rows[i]["o01"];
+                        db_mentendo_tabla.Rows[i]["o08"] = dt_sum.Rows[i]["o02"];
                     }
 
                     parancs = "SELECT o01, o04";
@@ -1517,8 +1515,8 @@ namespace fs12_kliens.Ellenorzes
                     dt_sum = db.ListaStrSql(parancs);
                     for (int i = 0; i <= 15; i++)
                     {
-                        db_mentecs_tabla.Rows[i]["o09"] = dt_sum.Rows[i]["o01"];
-                        db_mentecs_tabla.Rows[i]["o10"] = dt_sum.Rows[i]["o04"];
+                        db_mentendo_tabla.Rows[i]["o09"] = dt_sum.Rows[i]["o01"];
+                        db_mentendo_tabla.Rows[i]["o10"] = dt_sum.Rows[i]["o04"];
                     }
 
                     parancs = "SELECT o01, o04";
@@ -1528,8 +1526,8 @@ namespace fs12_kliens.Ellenorzes
                     dt_sum = db.ListaStrSql(parancs);
                     for (int i = 0; i <= 15; i++)
                     {
-                        db_mentecs_tabla.Rows[i]["o11"] = dt_sum.Rows[i]["o01"];
-                        db_mentecs_tabla.Rows[i]["o12"] = dt_sum.Rows[i]["o04"];
+                        db_mentendo_tabla.Rows[i]["o11"] = dt_sum.Rows[i]["o01"];
+                        db_mentendo_tabla.Rows[i]["o12"] = dt_sum.Rows[i]["o04"];
                     }
 
                     parancs = "SELECT o01, o02";
@@ -1539,8 +1537,8 @@ namespace fs12_kliens.Ellenorzes
                     dt_sum = db.ListaStrSql(parancs);
                     for (int i = 0; i <= 15; i++)
                     {
-                        db_mentecs_tabla.Rows[i]["o13"] = dt_sum.Rows[i]["o01"];
-                        db_mentecs_tabla.Rows[i]["o14"] = dt_sum.Rows[i]["o02"];
+                        db_mentendo_tabla.Rows[i]["o13"] = dt_sum.Rows[i]["o01"];
+                        db_mentendo_tabla.Rows[i]["o14"] = dt_sum.Rows[i]["o02"];
                     }
 
                     parancs = "SELECT o01, o03";
@@ -1550,14 +1548,14 @@ namespace fs12_kliens.Ellenorzes
                     dt_sum = db.ListaStrSql(parancs);
                     for (int i = 0; i <= 15; i++)
                     {
-                        db_mentecs_tabla.Rows[i]["o15"] = dt_sum.Rows[i]["o01"];
-                        db_mentecs_tabla.Rows[i]["o16"] = dt_sum.Rows[i]["o03"];
+                        db_mentendo_tabla.Rows[i]["o15"] = dt_sum.Rows[i]["o01"];
+                        db_mentendo_tabla.Rows[i]["o16"] = dt_sum.Rows[i]["o03"];
                     }
                     break;
                 default:
                     break;
             }
-            db.AdatMentes(parancs_alap, db_mentecs_tabla);
+            db.AdatMentes(parancs_alap, db_mentendo_tabla);
         }
 
         /// <summary>
@@ -1743,7 +1741,7 @@ namespace fs12_kliens.Ellenorzes
                 string feldMezonev;
                 // Vizsgált mező értéke
                 double vizsgaltErtek = 0;
-                double token = 0;
+                int sorSzam = 0;
 
                 foreach (DataRow row in dt_CalcMezok.Rows)
                 {
@@ -1756,15 +1754,15 @@ namespace fs12_kliens.Ellenorzes
                     {
                         vizsgaltErtek = 0;
                         // Adott mező értékének felolvasása   
-                        token = Altalanos.Konv_int(muveletTomb[i].Substring(2, 2));                     
+                        sorSzam = Altalanos.Konv_int(muveletTomb[i].Substring(2, 2));                     
                         string oszlop = muveletTomb[i].Substring(4,3);
-                        if (dt_Adat.Rows[(int)token - 1][oszlop].Equals(DBNull.Value))
+                        if (dt_Adat.Rows[sorSzam - 1][oszlop].Equals(DBNull.Value))
                         {
                             vizsgaltErtek = 0;
                         }
                         else
                         {
-                            vizsgaltErtek = Convert.ToDouble(dt_Adat.Rows[(int)token - 1][oszlop]);
+                            vizsgaltErtek = Convert.ToDouble(dt_Adat.Rows[sorSzam - 1][oszlop]);
                         }
 
                         // A művelet jele szerint hozzáadjuk, kivonjuk vagy osztunk
@@ -1788,9 +1786,9 @@ namespace fs12_kliens.Ellenorzes
                                 break;
                         }
                     }
-                    token = Altalanos.Konv_int(feldMezonev.Substring(1, 2));
+                    sorSzam = Altalanos.Konv_int(feldMezonev.Substring(1, 2));
                     string oszlop1 = feldMezonev.Substring(3, 3);
-                    dt_Adat.Rows[(int)token - 1][oszlop1] = eredmeny;
+                    dt_Adat.Rows[sorSzam - 1][oszlop1] = eredmeny;
                 }
             }
             catch (Exception hiba)

@@ -107,17 +107,17 @@ namespace fs12_kliens.HallgatoiAdatok
         /// <returns>eltérés esetén true</returns>
         private bool SzerkezetEll(string tablaNev, DB db, DBHallg dbHallg)
         {
-            DataTable dtBefogado, dtRoncsolo;
+            DataTable dtBefogado, dtBefogadando;
             bool hiba = false;
 
             dtBefogado = db.ListaStrSqlSchema("SELECT * FROM " + tablaNev);
-            dtRoncsolo = dbHallg.ListaStrSqlSchema("SELECT * FROM " + tablaNev);
+            dtBefogadando = dbHallg.ListaStrSqlSchema("SELECT * FROM " + tablaNev);
 
-            if (dtBefogado.Columns.Count == dtRoncsolo.Columns.Count)
+            if (dtBefogado.Columns.Count == dtBefogadando.Columns.Count)
             {
                 for (int i = 0; (i < dtBefogado.Columns.Count) && !hiba; i++)
                 {
-                    if (dtBefogado.Columns[i].ColumnName != dtRoncsolo.Columns[i].ColumnName || dtBefogado.Columns[i].DataType != dtRoncsolo.Columns[i].DataType)
+                    if (dtBefogado.Columns[i].ColumnName != dtBefogadando.Columns[i].ColumnName || dtBefogado.Columns[i].DataType != dtBefogadando.Columns[i].DataType)
                     {
                         hiba = true;
                     }
@@ -236,9 +236,9 @@ namespace fs12_kliens.HallgatoiAdatok
 
                     if (hibaUzenet != String.Empty)
                     {
-                        frm_Hallgatoi_Ellenorzes frmIdo = new frm_Hallgatoi_Ellenorzes(hibaUzenet);
+                        frm_Hallgatoi_Ellenorzes frmEllenorzes = new frm_Hallgatoi_Ellenorzes(hibaUzenet);
 
-                        frmIdo.ShowDialog();
+                        frmEllenorzes.ShowDialog();
                     }
                     else
                     {

@@ -63,7 +63,7 @@ namespace fs12_kliens.HallgatoiAdatok
                 }
             }
             if (!reszFolyamat)
-                u(null, null);
+                MuveletVegeJelzes(null, null);
         }
 
         private int UjSorID(string tabla, Komponensek.DB db,int lapID)

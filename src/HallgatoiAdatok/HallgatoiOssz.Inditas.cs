@@ -75,7 +75,7 @@ namespace fs12_kliens.HallgatoiAdatok
 		/// <summary>
 		/// A művelet vége.
 		/// </summary>
-		private void u(object sender, EventArgs e)
+		private void MuveletVegeJelzes(object sender, EventArgs e)
 		{
 			if (MuveletVege != null) MuveletVege(sender, e);
 		}

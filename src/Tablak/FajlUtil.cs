@@ -17,10 +17,7 @@ namespace fs12_kliens.Tablak
             this.Tipus = ptipus;
         }
     }
-}
 
-namespace fs12_kliens.Tablak
-{
     /// <summary>
     /// Fájlok választása és mentés előtti ellenőrzése.
     /// </summary>

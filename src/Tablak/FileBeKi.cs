@@ -72,7 +72,6 @@ namespace fs12_kliens.Tablak
                 DataSet ds = new DataSet();
                 OleDbDataAdapter adapter;
                 string fajlNevEleresiUtXML = eleresiUt + "\\" + fajlNevXML;
-                string fajlNevEleresiUtXSD = eleresiUt + "\\" + fajlNevXSD;
                 FileStream fs = null;
                 XmlTextWriter writer = null;
 
@@ -181,7 +180,6 @@ namespace fs12_kliens.Tablak
                 folyParam.FolyamatLeiras = "Adatok összegyűjtése folyamatban.";
                 DataSet ds = new DataSet();
                 string fajlNevEleresiUtXML = eleresiUt + "\\"+fajlNevXML;
-                string fajlNevEleresiUtXSD = eleresiUt + "\\" + fajlNevXSD;
                 FileStream fs = null;
                 XmlTextReader reader = null;
                 
@@ -204,21 +202,21 @@ namespace fs12_kliens.Tablak
                     folyParam.FolyamatLeiras="Adattáblák inicializásása folyamatban.";
                     AdatlapMuveletek.IntezmenyTorles();
                     dbbe.OpenConn();
-                    string id;
+                    string sql;
                     foreach (DataTable dt in ds.Tables)
                     {
                         folyParam.TablaNev=dt.TableName;
-                            id = string.Empty;
+                            sql = string.Empty;
                             foreach (DataColumn dc in dt.Columns)
                             {
-                                if (id != string.Empty) id += ",";
-                                id += Azonosito(dc.ColumnName);
+                                if (sql != string.Empty) sql += ",";
+                                sql += Azonosito(dc.ColumnName);
                             }
-                            id = "select " + id + " from " + Azonosito(dt.TableName);
+                            sql = "select " + sql + " from " + Azonosito(dt.TableName);
                             if (dt.TableName == "intezmenyek")
                                 IntezmenyBeszuras(dt); 
                             else
-                            dbbe.AdatMentes(id, dt);
+                            dbbe.AdatMentes(sql, dt);
                     }
                     folyParam.TablaNev=string.Empty;
                     dbbe.CloseConn();
@@ -243,7 +241,7 @@ namespace fs12_kliens.Tablak
             string sql; 
                        
             DataTable dt;
-            string fajlNevEleresiUtXML;
+            string fajlNev;
             try
             {
                 
@@ -252,24 +250,24 @@ namespace fs12_kliens.Tablak
             dt=dbbe.ListaStrSql(sql);
             if (dt.Rows[0]["LapTipNev"].ToString().ToLower()!="sta4tagokl")
             {
-                fajlNevEleresiUtXML = "";
+                fajlNev = "";
                 if (dt.Rows[0]["LapTipNev"].ToString().ToLower() != "sta4tag")
                 {
-                    fajlNevEleresiUtXML = Altalanos.Konv_string(dt.Rows[0]["Azonosito"]) + "." + FajlUtil.KiterjesztesTrn;
+                    fajlNev = Altalanos.Konv_string(dt.Rows[0]["Azonosito"]) + "." + FajlUtil.KiterjesztesTrn;
                 }
                 else
                 {
                     sql ="SELECT sta4tag.a04g01c02, Tagozatok.RovidNev FROM Tagozatok INNER JOIN sta4tag ON Tagozatok.Azonosito = sta4tag.a04g02c01 WHERE (((sta4tag.int_id)=" + intkod.ToString() +
                          ") AND ((sta4tag.l_id)=" + lapkod.ToString() + "))";
                     dt = dbbe.ListaStrSql(sql);
-                    fajlNevEleresiUtXML = Altalanos.Konv_string(dt.Rows[0]["a04g01c02"])
+                    fajlNev = Altalanos.Konv_string(dt.Rows[0]["a04g01c02"])
                          + Altalanos.Konv_string(dt.Rows[0]["RovidNev"])
                               + "." + FajlUtil.KiterjesztesTrn;
                 }
                 string eleresiUt = Altalanos.PrgHely + "\\" + FajlUtil.KiterjesztesTrn;
 
-                if (FajlUtil.Fajl_elenorzo_SAVE(eleresiUt, fajlNevEleresiUtXML))
-                    sql = TrnExportMuveletek(intkod, lapkod , eleresiUt, fajlNevEleresiUtXML);
+                if (FajlUtil.Fajl_elenorzo_SAVE(eleresiUt, fajlNev))
+                    sql = TrnExportMuveletek(intkod, lapkod , eleresiUt, fajlNev);
                 else sql=string.Empty;
             }
             else
@@ -380,7 +378,6 @@ namespace fs12_kliens.Tablak
                 
                 folyParam.FolyamatLeiras = "Adatok összegyűjtése folyamatban.";
                 DataSet ds = new DataSet();
-                string fajlNevEleresiUtXML = fajlNevXML;
                 string sql;
                 string mezoLista;
                 string lapSzam = "";
@@ -502,7 +499,7 @@ namespace fs12_kliens.Tablak
                     int regiLap;
                     int ujLap;
                     int szuloLap = -1;
-                    int ujSzuloLap;
+                    int regiSzuloLap;
                     bool elsoSta = false;
                     foreach (DataTable dt in ds.Tables)
                     {
@@ -525,9 +522,9 @@ namespace fs12_kliens.Tablak
                                     }
                                     else
                                     {
-                                        ujSzuloLap = Altalanos.Konv_int(rw["kapcs1"]);
-                                        int eredetiSzuloLap = Altalanos.Konv_int(atab.Rows.Find(ujSzuloLap)["l_id_uj"]);
-                                        rw["kapcs1"] = eredetiSzuloLap;
+                                        regiSzuloLap = Altalanos.Konv_int(rw["kapcs1"]);
+                                        int ujSzuloLap = Altalanos.Konv_int(atab.Rows.Find(regiSzuloLap)["l_id_uj"]);
+                                        rw["kapcs1"] = ujSzuloLap;
 
                                     }
                                 }
@@ -602,21 +599,21 @@ namespace fs12_kliens.Tablak
             try
             {
                 fs12_kliens.Komponensek.DB adatmentes = new fs12_kliens.Komponensek.DB();
-                string itb = "";
+                string sql = "";
                 DataTable bedt = dt.Clone();
                 DataRow rw=null;
 				foreach (DataRow dr in dt.Rows)
 				{
-					itb = "Select count(*) FROM Intezmenyek WHERE Azonosito= "+SzamErtek(dr["Azonosito"]);
-					if (Altalanos.Konv_int(adatmentes.SkalarErtekStrSQL(itb)) == 0)
+					sql = "Select count(*) FROM Intezmenyek WHERE Azonosito= "+SzamErtek(dr["Azonosito"]);
+					if (Altalanos.Konv_int(adatmentes.SkalarErtekStrSQL(sql)) == 0)
 					{
 						rw = bedt.NewRow();
 						bedt.Rows.Add(rw);
 						rw.ItemArray = dr.ItemArray;
 					}
 				}
-                itb = "Select * FROM intezmenyek";
-                adatmentes.AdatMentes(itb,bedt);
+                sql = "Select * FROM intezmenyek";
+                adatmentes.AdatMentes(sql,bedt);
             }
             catch (Exception) { throw; }
         }
