@@ -449,7 +449,7 @@ namespace fs12_kliens
         private bool AdatMentes()
         {
             Komponensek.DB db = new Komponensek.DB();
-            bool noveltuk = false;
+            bool siker = false;
             if (Mentheto()) 
             { 
                 //megtudjuk hanyas sorszám lesz a vegén
@@ -484,17 +484,17 @@ namespace fs12_kliens
                     db.Futtat("ne_a03t17_Modosit", parameterLista);
                 Osszesit();
                 db.MentveTablaFrissites();
-                noveltuk = true;
+                siker = true;
                 Ellenorzes.Vizsgalatok.AdalapNemEllenorzott(l_id.ToString() + "," + AdatlapMuveletek.AdatLapSzuloLapSzamok(int_id, l_id));
                 adatmodosult = false;
             }
-            else { noveltuk = false; }
-            return noveltuk;
+            else { siker = false; }
+            return siker;
         }
         private void Osszesit()
         {
-            Ellenorzes.Osszesitesek om = new Ellenorzes.Osszesitesek();
-            om.OsszesitesekFixGumisorok(int_id, l_id, Nev);
+            Ellenorzes.Osszesitesek osszesitesek = new Ellenorzes.Osszesitesek();
+            osszesitesek.OsszesitesekFixGumisorok(int_id, l_id, Nev);
         }
 
         private bool Mentheto()

@@ -696,41 +696,38 @@ namespace fs12_kliens
 				sorszám = sorszám + 1;
 				string cim = string.Empty;
 				cim = tbx_cim_irszam.Ertek.ToString() + " " + cbx_cim_telepules.Ertek.ToString() + ", " + tbx_cim_utca.Ertek.ToString() + " " + tbx_cim_hsz.Ertek.ToString() + ".";
-                //0.
-                fs12_kliens.Komponensek.ParameterLista ListaStr = new Komponensek.ParameterLista();
-                ListaStr.Add("p1",            int_id);
-                ListaStr.Add("p2",             l_id);
+                fs12_kliens.Komponensek.ParameterLista parameterLista = new Komponensek.ParameterLista();
+                parameterLista.Add("p1",            int_id);
+                parameterLista.Add("p2",             l_id);
                 if (s_id == 0)
                 {
-                    ListaStr.Add("p3",      sorszám);
+                    parameterLista.Add("p3",      sorszám);
                 }
                 else
                 {
-                    ListaStr.Add("p3",          s_id);
+                    parameterLista.Add("p3",          s_id);
                 }
-                ListaStr.Add("p4",  tbx_o01.Ertek.ToString());
-                ListaStr.Add("p5",             cim);
-                ListaStr.Add("p6",  Altalanos.Konv_int(tbx_o03.Ertek));
-                ListaStr.Add("p7",  Altalanos.Konv_int(tbx_o04.Ertek));
-                ListaStr.Add("p8",  Altalanos.Konv_int(tbx_o05.Ertek));
-                ListaStr.Add("p9",  Altalanos.Konv_int(tbx_o06.Ertek));
-                ListaStr.Add("p10", Altalanos.Konv_int(tbx_o07.Ertek));
-                ListaStr.Add("p11", Altalanos.Konv_int(tbx_o08.Ertek));
-                ListaStr.Add("p12", Altalanos.Konv_int(tbx_o09.Ertek));
-                ListaStr.Add("p13", Altalanos.Konv_int(tbx_o10.Ertek));
-                ListaStr.Add("p14", Altalanos.Konv_int(tbx_o11.Ertek));
-                ListaStr.Add("p15", Altalanos.Konv_int(tbx_o12.Ertek));
-                ListaStr.Add("p16",           tbx_cim_irszam.Ertek.ToString());
-                ListaStr.Add("p17",          cbx_cim_telepules.Ertek.ToString());
-                ListaStr.Add("p18",              tbx_cim_utca.Ertek.ToString());
-                ListaStr.Add("p19",               tbx_cim_hsz.Ertek.ToString());
+                parameterLista.Add("p4",  tbx_o01.Ertek.ToString());
+                parameterLista.Add("p5",             cim);
+                parameterLista.Add("p6",  Altalanos.Konv_int(tbx_o03.Ertek));
+                parameterLista.Add("p7",  Altalanos.Konv_int(tbx_o04.Ertek));
+                parameterLista.Add("p8",  Altalanos.Konv_int(tbx_o05.Ertek));
+                parameterLista.Add("p9",  Altalanos.Konv_int(tbx_o06.Ertek));
+                parameterLista.Add("p10", Altalanos.Konv_int(tbx_o07.Ertek));
+                parameterLista.Add("p11", Altalanos.Konv_int(tbx_o08.Ertek));
+                parameterLista.Add("p12", Altalanos.Konv_int(tbx_o09.Ertek));
+                parameterLista.Add("p13", Altalanos.Konv_int(tbx_o10.Ertek));
+                parameterLista.Add("p14", Altalanos.Konv_int(tbx_o11.Ertek));
+                parameterLista.Add("p15", Altalanos.Konv_int(tbx_o12.Ertek));
+                parameterLista.Add("p16",           tbx_cim_irszam.Ertek.ToString());
+                parameterLista.Add("p17",          cbx_cim_telepules.Ertek.ToString());
+                parameterLista.Add("p18",              tbx_cim_utca.Ertek.ToString());
+                parameterLista.Add("p19",               tbx_cim_hsz.Ertek.ToString());
 
-                //1.
 				if (s_id == 0)
-					Kezel.Futtat("ne_a03t19_UjSor", ListaStr);
+					Kezel.Futtat("ne_a03t19_UjSor", parameterLista);
 				else
-					Kezel.Futtat("ne_a03t19_Modosit",ListaStr);
-				//2.
+					Kezel.Futtat("ne_a03t19_Modosit",parameterLista);
 				osszesit();
 				Kezel.MentveTablaFrissites();
 				jo = true;

@@ -490,13 +490,13 @@ namespace fs12_kliens
                 int s_idInt = Altalanos.Konv_int(db.SkalarErtekStrSQL(mySqlStr));
 
                 ParameterLista myPL = new ParameterLista();
-                String mySqlStr2 = "";
+                String cim = "";
 
                 s_idInt++;
 
 
                 //Címek feltöltése!
-                mySqlStr2 = tbx_cim_irszam.Ertek.ToString() +" "
+                cim = tbx_cim_irszam.Ertek.ToString() +" "
                             + cbx_cim_telepules.Ertek.ToString() + ", "
                             + tbx_cim_utca.Ertek.ToString() +" "
                             + tbx_cim_hsz.Ertek.ToString() + ".";
@@ -514,7 +514,7 @@ namespace fs12_kliens
                 }
 
                 myPL.Add("p4", tbx_o01.Ertek.ToString());
-                myPL.Add("p5", mySqlStr2);
+                myPL.Add("p5", cim);
                 myPL.Add("p6", Altalanos.Konv_int(tbx_o03.Ertek));
                 myPL.Add("p7", Altalanos.Konv_int(tbx_o04.Ertek));
                 myPL.Add("p8", Altalanos.Konv_int(tbx_o05.Ertek));
@@ -554,8 +554,8 @@ namespace fs12_kliens
 
         private void osszesit()
         {
-            Ellenorzes.Osszesitesek Of = new Ellenorzes.Osszesitesek();
-            Of.OsszesitesekFixGumisorok(int_id, l_id, Nev);
+            Ellenorzes.Osszesitesek osszesitesek = new Ellenorzes.Osszesitesek();
+            osszesitesek.OsszesitesekFixGumisorok(int_id, l_id, Nev);
         
         }
 
@@ -603,8 +603,7 @@ namespace fs12_kliens
             {
                 if (!ell.Vizsgalat.Megszakitas)
                 {
-                    DialogResult d = MessageBox.Show(this, "A vizsgálat hibákat talált. Megjeleníti a hibák listáját?", "Hiba vizsgálat", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-                    if (d == DialogResult.Yes)
+                    if (MessageBox.Show(this, "A vizsgálat hibákat talált. Megjeleníti a hibák listáját?", "Hiba vizsgálat", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                     {
                         ((frm_Fomenu)(this.Owner)).mnuHibaLista_Click(null,null);
                     }

@@ -10,28 +10,28 @@ namespace fs12_kliens
     {
         public event EventHandler s2_AdatEngedelyezettChanged
         {
-            add { aa += value; }
-            remove { aa -= value; }
+            add { _s2_AdatEngedelyezettChanged += value; }
+            remove { _s2_AdatEngedelyezettChanged -= value; }
         }
         public event EventHandler s1o16o21EngedelyezettChanged
         {
-            add { ab += value; }
-            remove { ab -= value; }
+            add { _s1o16o21EngedelyezettChanged += value; }
+            remove { _s1o16o21EngedelyezettChanged -= value; }
         }
         public event EventHandler s2o16o21EngedelyezettChanged
         {
-            add { ac += value; }
-            remove { ac -= value; }
+            add { _s2o16o21EngedelyezettChanged += value; }
+            remove { _s2o16o21EngedelyezettChanged -= value; }
         }
         public event EventHandler s1o04EngedelyezettChanged
         {
-            add { ad += value; }
-            remove { ad -= value; }
+            add { _s1o04EngedelyezettChanged += value; }
+            remove { _s1o04EngedelyezettChanged -= value; }
         }
         public event EventHandler s2o04EngedelyezettChanged
         {
-            add { ae += value; }
-            remove { ae -= value; }
+            add { _s2o04EngedelyezettChanged += value; }
+            remove { _s2o04EngedelyezettChanged -= value; }
         }
 
         public string Nev { get { return "a04t01"; } }
@@ -261,7 +261,7 @@ namespace fs12_kliens
                 if (s_id == 0)
                 {
                     s1o04Ertek = -1;
-                    cbx_s1o08.Ertek = 18;
+                    cbx_s1o08.Ertek = HallgatoiAdatok.Hallgatoi.MagyarNyelvKodja;
                 }
                 rdb_1sorvan_CheckedChanged(null, null);
                 rdb_2sorvan_CheckedChanged(null, null);
@@ -431,7 +431,7 @@ namespace fs12_kliens
                             _szak1.KepzesSzintKod = Altalanos.Konv_int(dr["o07"]);
                             s1o06Ertek = Altalanos.Konv_string(dr["o06"]);
                             _szak1.TanarSzak = chk_s1o06.Ertek;
-                            ab(null,null);
+                            _s1o16o21EngedelyezettChanged(null,null);
                         }
                         else if (Altalanos.Konv_int(dr["o02"]) == 2)
                         {
@@ -482,7 +482,7 @@ namespace fs12_kliens
                             _szak2.TanarSzak = chk_s2o06.Ertek;
 
 
-                            ac(null, null);
+                            _s2o16o21EngedelyezettChanged(null, null);
                         }
                     }
                     rdb_2sorvan.Checked = _sorSzam2 > 0;

@@ -481,7 +481,7 @@ namespace fs12_kliens
                 if (s_id == 0)
                 {
                     s2o04Ertek = -1;
-                    cbx_s2o08.Ertek = 18;
+                    cbx_s2o08.Ertek = HallgatoiAdatok.Hallgatoi.MagyarNyelvKodja;
                 }
             }
             rdb_1sorvan.Checked = !rdb_2sorvan.Checked;

@@ -202,7 +202,7 @@ namespace fs12_kliens
 		private int _sorSzam1, _sorSzam2;
 
 		/// <summary>A ...Changed események kezelői (s2_AdatEngedelyezett, s1o16o21Engedelyezett, s2o16o21Engedelyezett, s1o04Engedelyezett, s2o04Engedelyezett).</summary>
-		private EventHandler aa, ab, ac, ad, ae;
+		private EventHandler _s2_AdatEngedelyezettChanged, _s1o16o21EngedelyezettChanged, _s2o16o21EngedelyezettChanged, _s1o04EngedelyezettChanged, _s2o04EngedelyezettChanged;
 
 		private ParameterLista cellaTipusok;
 
@@ -303,7 +303,7 @@ namespace fs12_kliens
 		private void _sorEgyezesKezeles(object sender, EventArgs e)
 		{
 			if (chk_1es2ugyanaz.Ertek) SorMasolas();
-			if (aa != null) aa(this, EventArgs.Empty);
+			if (_s2_AdatEngedelyezettChanged != null) _s2_AdatEngedelyezettChanged(this, EventArgs.Empty);
 		}
 
 		#endregion
@@ -452,16 +452,16 @@ namespace fs12_kliens
 		private void tbx_s1o07_TextChanged(object sender, EventArgs e)
 		{
 			if (!_mostLoad) adatmodosult = true;
-			if (ab != null) ab(this, EventArgs.Empty);
-			if (ad != null) ad(this, EventArgs.Empty);
+			if (_s1o16o21EngedelyezettChanged != null) _s1o16o21EngedelyezettChanged(this, EventArgs.Empty);
+			if (_s1o04EngedelyezettChanged != null) _s1o04EngedelyezettChanged(this, EventArgs.Empty);
 		}
 
 		/// <summary>A 2. sor képzési szintje változott: az ettől függő engedélyezések újraolvasása.</summary>
 		private void tbx_s2o07_TextChanged(object sender, EventArgs e)
 		{
 			if (!_mostLoad) adatmodosult = true;
-			if (ac != null) ac(this, EventArgs.Empty);
-			if (ae != null) ae(this, EventArgs.Empty);
+			if (_s2o16o21EngedelyezettChanged != null) _s2o16o21EngedelyezettChanged(this, EventArgs.Empty);
+			if (_s2o04EngedelyezettChanged != null) _s2o04EngedelyezettChanged(this, EventArgs.Empty);
 		}
 
 		private void tbx_s1o09_TextChanged(object sender, EventArgs e)

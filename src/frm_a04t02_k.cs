@@ -638,19 +638,19 @@ namespace fs12_kliens
             if (Mentheto())
             {
                 string SQLsorok = "Select max(s_id) FROM a04t02 WHERE Int_id=" + int_id + " AND l_id=" + l_id;
-                int sorokSzama = Altalanos.Konv_int(Mentesek.SkalarErtekStrSQL(SQLsorok));
+                int sorsz = Altalanos.Konv_int(Mentesek.SkalarErtekStrSQL(SQLsorok));
                 Komponensek.ParameterLista parameterek = new Komponensek.ParameterLista();
 
-                sorokSzama += 1;
+                sorsz += 1;
                 parameterek.Add("p1", int_id);
                 parameterek.Add("p2", l_id);
 
-                if (s_id == 0) parameterek.Add("p3", sorokSzama);
+                if (s_id == 0) parameterek.Add("p3", sorsz);
                 else parameterek.Add("p3", s_id);
 
                 parameterek.Add("p4", tudAg.SzakKod);
                 parameterek.Add("p5", Altalanos.Konv_int(cbx_o02.Ertek));
-                parameterek.Add("p6", Altalanos.Konv_int(-1));
+                parameterek.Add("p6", -1);
                 parameterek.Add("p7", Altalanos.Konv_int(tbx_o04.Ertek));
                 parameterek.Add("p8", Altalanos.Konv_int(tbx_o05.Ertek));
                 parameterek.Add("p9", Altalanos.Konv_int(tbx_o06.Ertek));

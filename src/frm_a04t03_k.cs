@@ -827,7 +827,7 @@ namespace fs12_kliens
                 {
                     pl.Add("p3", s_id);
                 }
-                pl.Add("p4", Altalanos.Konv_int("-1"));
+                pl.Add("p4", -1);
                 pl.Add("p5", Altalanos.Konv_int(cbx_o02.Ertek));
                 pl.Add("p6", Altalanos.Konv_int(tbx_o03.Ertek));
                 pl.Add("p7", Altalanos.Konv_int(tbx_o04.Ertek));
@@ -904,13 +904,13 @@ namespace fs12_kliens
                 return false;
             }
 
-            int talistaSum = Altalanos.Konv_int(tbx_o14.Ertek.ToString())
+            int finanszirozasOsszeg = Altalanos.Konv_int(tbx_o14.Ertek.ToString())
                 + Altalanos.Konv_int(tbx_o16.Ertek.ToString())
                 + Altalanos.Konv_int(tbx_o17.Ertek.ToString())
                 + Altalanos.Konv_int(tbx_o18.Ertek.ToString())
                 + Altalanos.Konv_int(tbx_o19.Ertek.ToString())
                 + Altalanos.Konv_int(tbx_o20.Ertek.ToString());
-            if (Altalanos.Konv_int(tbx_o11.Ertek.ToString()) != talistaSum)
+            if (Altalanos.Konv_int(tbx_o11.Ertek.ToString()) != finanszirozasOsszeg)
             {
                 Uzen.Hiba("Az Összesen mező nem egyezik az államilag támogatott, állami ösztöndíjas, állami részösztöndíjas, közszolgálati ösztöndíjas, költségtérítéses, önköltséges mezők összegével");
                 return false;
@@ -923,13 +923,13 @@ namespace fs12_kliens
         public void TablaEllenorzes()
         {
             ((frm_Fomenu)Owner).HibaListaBezaras(); //Korábbi hibalista bezárása, ha volt.
-            fs12_kliens.Ellenorzes.frm_VizsgFolyamat hibak = new fs12_kliens.Ellenorzes.frm_VizsgFolyamat((int_id), (l_id), (Nev), Owner);
-            hibak.ShowDialog(this);
-            if (hibak.Vizsgalat.Hibatlan)
+            fs12_kliens.Ellenorzes.frm_VizsgFolyamat ell = new fs12_kliens.Ellenorzes.frm_VizsgFolyamat(int_id, l_id, Nev, Owner);
+            ell.ShowDialog(this);
+            if (ell.Vizsgalat.Hibatlan)
                 Uzen.Info("A vizsgálat nem talált hibát.");
             else
             {
-                if (!hibak.Vizsgalat.Megszakitas)
+                if (!ell.Vizsgalat.Megszakitas)
                 {
                     if (MessageBox.Show(this, "A vizsgálat hibákat talált. Megjeleníti a hibák listáját?", "Hiba vizsgálat", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                         ((frm_Fomenu)Owner).mnuHibaLista_Click(null, null);
@@ -937,7 +937,7 @@ namespace fs12_kliens
                 else
                     Uzen.Figyelmeztet("A vizsgálat megszakítva.");
             }
-            hibak.Dispose();
+            ell.Dispose();
         }
 
         private void btn_felvitel_Click(object sender, System.EventArgs e)

@@ -390,13 +390,13 @@ namespace fs12_kliens
             int masodik = Altalanos.Konv_int(tbx_o03.Ertek.ToString());
 
             // Megnezzuk, hogy ervenyesen adottak-e meg a nyelvek.
-            Boolean ervenyes_nyelv = 0 != (Altalanos.Konv_int(kezelo.SkalarErtekStrSQL("Select count(*) FROM Idegennyelvek Where Azonosito=" + (int)cbx_o01.Ertek)));
+            Boolean ervenyes_nyelv = 0 != (Altalanos.Konv_int(kezelo.SkalarErtekStrSQL("Select count(*) FROM Idegennyelvek Where Azonosito=" + cbx_o01.Ertek)));
 
             // Megnezzuk, hogy nem duplikalt-e olyan nyelvet.
-            Boolean tobbszoros_nyelv = false;
-            String strSql = "Select count(*) FROM a04t10 Where int_id=" + int_id.ToString() + " AND l_id=" + l_id.ToString() + " AND o01=" + (int)cbx_o01.Ertek+" AND s_id<>"+s_id;
-            if ((int)cbx_o01.Ertek != -1)
-                tobbszoros_nyelv = 0 == Altalanos.Konv_int(kezelo.SkalarErtekStrSQL(strSql));
+            Boolean egyedi_nyelv = false;
+            String strSql = "Select count(*) FROM a04t10 Where int_id=" + int_id.ToString() + " AND l_id=" + l_id.ToString() + " AND o01=" + cbx_o01.Ertek+" AND s_id<>"+s_id;
+            if (cbx_o01.Ertek != -1)
+                egyedi_nyelv = 0 == Altalanos.Konv_int(kezelo.SkalarErtekStrSQL(strSql));
             else
             {
                 Uzen.Hiba("Nem megfelelő nyelv!");
@@ -404,7 +404,7 @@ namespace fs12_kliens
             }
             
 
-            if ((elso + masodik <= ossz) && ervenyes_nyelv && tobbszoros_nyelv)
+            if ((elso + masodik <= ossz) && ervenyes_nyelv && egyedi_nyelv)
             {
                 strSql = "Select max(s_id) FROM a04t10 WHERE Int_id=" + int_id.ToString() + " AND l_id=" + l_id.ToString();
                 int rekordszam = Altalanos.Konv_int(kezelo.SkalarErtekStrSQL(strSql));
@@ -439,7 +439,7 @@ namespace fs12_kliens
                     Uzen.Hiba("Az első és második nyelvet tanulok száma több, mint az összes!");
                 if (!ervenyes_nyelv)
                     Uzen.Hiba("A megadott nyelv nem található az idegen nyelvek listájában!");
-                if (!tobbszoros_nyelv && (int)(cbx_o01.Ertek) != -1)
+                if (!egyedi_nyelv && cbx_o01.Ertek != -1)
                     Uzen.Hiba("A megadott nyelv már szerepel listában!");
                 visszajelz = false;
             }
@@ -459,8 +459,8 @@ namespace fs12_kliens
         {
             if (!mostLoad)
             {
-                int ist = Altalanos.Konv_int(tbx_o02.Ertek) + Altalanos.Konv_int(tbx_o03.Ertek);
-                tbx_o04.Ertek = ist.ToString();
+                int osszeg = Altalanos.Konv_int(tbx_o02.Ertek) + Altalanos.Konv_int(tbx_o03.Ertek);
+                tbx_o04.Ertek = osszeg.ToString();
 
                 adatmodosult = true;
             }
@@ -470,8 +470,8 @@ namespace fs12_kliens
         {
             if (!mostLoad)
             {
-                int ist = Altalanos.Konv_int(tbx_o02.Ertek) + Altalanos.Konv_int(tbx_o03.Ertek);
-                tbx_o04.Ertek = ist.ToString();
+                int osszeg = Altalanos.Konv_int(tbx_o02.Ertek) + Altalanos.Konv_int(tbx_o03.Ertek);
+                tbx_o04.Ertek = osszeg.ToString();
 
                 adatmodosult = true;
             }

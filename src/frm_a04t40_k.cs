@@ -492,7 +492,7 @@ namespace fs12_kliens
 			try
 			{
 				cbx_o01.Feltolt("Select OECDKod as Ertek, OrszagNev as Szoveg " +
-					"FROM Orszagok where OECDKod<>348 " +
+					"FROM Orszagok where OECDKod<>" + HallgatoiAdatok.Hallgatoi.MagyarorszagKodja + " " +
 					"order by OrszagNev");
 				Adatfeltoltes();
 				mostLoad = false;
@@ -555,13 +555,13 @@ namespace fs12_kliens
 			{
 				string sqlstr = "Select max(s_id) FROM a04t40 WHERE Int_id=" + int_id.ToString() +
 					" AND l_id=" + l_id.ToString();
-				int pl_id = Altalanos.Konv_int(dbm.SkalarErtekStrSQL(sqlstr));
-				pl_id = pl_id + 1;
+				int sorsz = Altalanos.Konv_int(dbm.SkalarErtekStrSQL(sqlstr));
+				sorsz = sorsz + 1;
 
 				ParameterLista paramLista = new ParameterLista();
 				paramLista.Add("p1",int_id);
 				paramLista.Add("p2",l_id);
-				if (s_id == 0) paramLista.Add("p3",pl_id);
+				if (s_id == 0) paramLista.Add("p3",sorsz);
 				else paramLista.Add("p3",s_id);
 				paramLista.Add("p4",Altalanos.Konv_int(cbx_o01.Ertek));
 				paramLista.Add("p5",Altalanos.Konv_int(tbx_o02.Ertek));
@@ -633,9 +633,7 @@ namespace fs12_kliens
 			{
 				if (!ell.Vizsgalat.Megszakitas)
 				{
-					DialogResult dla;
-					dla=MessageBox.Show(this,"A vizsgálat hibákat talált. Megjeleníti a hibák listáját?","Hiba vizsgálat",MessageBoxButtons.YesNo,MessageBoxIcon.Question);
-					if(dla==DialogResult.Yes)
+					if(MessageBox.Show(this,"A vizsgálat hibákat talált. Megjeleníti a hibák listáját?","Hiba vizsgálat",MessageBoxButtons.YesNo,MessageBoxIcon.Question)==DialogResult.Yes)
 					{
 						((frm_Fomenu)this.Owner).mnuHibaLista_Click(null,null);
 					}
@@ -666,7 +664,7 @@ namespace fs12_kliens
 		}
 		#endregion
 
-		#region Összesítsűrés
+		#region Összesítés
 		private void Osszesen_cella()
 		{
 			int osszesen = Altalanos.Konv_int(tbx_o02.Ertek) +

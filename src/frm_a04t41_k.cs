@@ -527,9 +527,9 @@ namespace fs12_kliens
         {
             if (s_id != 0)
             {
-                Komponensek.DB DB = new fs12_kliens.Komponensek.DB();
+                Komponensek.DB db = new fs12_kliens.Komponensek.DB();
                 string SQL = "Select * FROM a04t41 WHERE Int_id=" + int_id.ToString() + " AND l_id=" + l_id.ToString() + " And s_id=" + s_id;
-                DataTable tabla = DB.ListaStrSql(SQL);
+                DataTable tabla = db.ListaStrSql(SQL);
 
                 cbx_o01.Ertek = (int)tabla.Rows[0]["o01"];
                 tbx_o02.Ertek = tabla.Rows[0]["o02"].ToString();
@@ -567,12 +567,12 @@ namespace fs12_kliens
         /// </summary>
         private bool AdatMentes()
         {
-            Komponensek.DB DB = new fs12_kliens.Komponensek.DB();
+            Komponensek.DB db = new fs12_kliens.Komponensek.DB();
             bool visszater = false;
             if (Mentheto())
             {
                 string sqlstr = "Select max(s_id) FROM a04t41 WHERE Int_id=" + int_id.ToString() + " AND l_id=" + l_id.ToString();
-                int maxid = Altalanos.Konv_int(DB.SkalarErtekStrSQL(sqlstr));
+                int maxid = Altalanos.Konv_int(db.SkalarErtekStrSQL(sqlstr));
 
                 Komponensek.ParameterLista ParLista = new fs12_kliens.Komponensek.ParameterLista();
                 maxid++;
@@ -600,14 +600,14 @@ namespace fs12_kliens
                 ParLista.Add("p15", Altalanos.Konv_int(tbx_o12.Ertek));
                 if (s_id == 0)
                 {
-                    DB.Futtat("ne_a04t41_UjSor", ParLista);
+                    db.Futtat("ne_a04t41_UjSor", ParLista);
                 }
                 else
                 {
-                    DB.Futtat("ne_a04t41_Modosit", ParLista);
+                    db.Futtat("ne_a04t41_Modosit", ParLista);
                 }
                 Osszesit();
-                DB.MentveTablaFrissites();
+                db.MentveTablaFrissites();
                 visszater = true;
 
                 Ellenorzes.Vizsgalatok.AdalapNemEllenorzott(l_id.ToString() + "," + AdatlapMuveletek.AdatLapSzuloLapSzamok(int_id, l_id));
@@ -690,7 +690,7 @@ namespace fs12_kliens
             Close();
         }
 
-        #region fun Ceruzákkal
+        #region Összesítés
         private void Osszesen_cella()
         {
             int osszeg = Altalanos.Konv_int(tbx_o02.Ertek) + Altalanos.Konv_int(tbx_o03.Ertek)
